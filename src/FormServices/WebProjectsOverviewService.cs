@@ -7,6 +7,7 @@ using System.Linq;
 using System;
 using System.Drawing;
 using TORLATIX.ValvaRia.Database;
+using TORLATIX.ValvaRia.WebIntegration.UI.Extensions;
 using static TORLATIX.Core.Translation;
 
 namespace TORLATIX.ValvaRia.WebIntegration.UI.FormServices
@@ -146,17 +147,5 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.FormServices
 		{
 			TORLATIXCommon.Application.Configuration.SetSetting("ShowUploadAllPrompt", ConfigControl.User, false);
 		}
-	}
-
-	public struct LicenseStatusResult {
-		public bool ShowPanel;
-		public string Message;
-		public bool ShouldReturn;
-	}
-
-	public sealed class SpaceUsageResult {
-		public int Percentage;
-		public Color Color;
-		public string FormattedText;
 	}
 }
