@@ -351,12 +351,12 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (components != null))
+            if (disposing)
             {
                 // Abort frees the localhost port at once instead of waiting for pending requests.
                 HttpListener?.Abort();
                 HttpListener = null;
-                components.Dispose();
+                components?.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -211,11 +211,11 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
             {
                 const string PROJECT_URL = "Project/{projectId:guid}/{linkId:guid}";
                 string PROJECT_URL_FILLED = PROJECT_URL.Replace("{projectId:guid}", projectLink.ProjectId.ToString()).Replace("{linkId:guid}", projectLink.Id.ToString());
-                projectLinkUrl = $"{WebConnector.Instance.WinCanWebUrl.TrimEnd('/')}/{PROJECT_URL_FILLED}";
+                projectLinkUrl = $"{WebConnector.Instance.ValvaRiaWebUrl.TrimEnd('/')}/{PROJECT_URL_FILLED}";
             }
             else {
                 string PROJECT_URL = "Project/{projectUrl}".Replace("{projectUrl}", projectLink.ProjectUrl);
-                projectLinkUrl = $"{WebConnector.Instance.WinCanWebUrl.TrimEnd('/')}/{PROJECT_URL}";
+                projectLinkUrl = $"{WebConnector.Instance.ValvaRiaWebUrl.TrimEnd('/')}/{PROJECT_URL}";
             }
 
             row.Cells["OpenLink"].Value = projectLinkUrl;

@@ -135,9 +135,8 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
             lblExpirationDate.Visible = showExpirationDate;
             lblExpirationDateTxt.Visible = showExpirationDate;
 
-            // Integer percent; 45 of 100 used gives 45. A total of zero throws
-            // DivideByZeroException.
-            var usedSpacePercent = (int)((data.SpaceUsedInBytes * 100) / data.SpaceTotalInBytes);
+            // Integer percent; 45 of 100 used gives 45. A total of zero counts as full.
+            var usedSpacePercent = (int)Math.Min(101, data.SpaceUsedInBytes * 100 / Math.Max(data.SpaceTotalInBytes, 1));
             var progressbarColor = Color.YellowGreen;
             // Over 100 is capped so the bar stays in range and turns red; above 80 it turns
             // orange.

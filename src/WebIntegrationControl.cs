@@ -100,16 +100,14 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
 			// Test if the login with Web Services
 			if (!WebConnector.Instance.IsLogged)
 			{
+				// The modal dialog completes the source through the handler's events, or as
+				// cancelled when it closes without a sign-in.
+				_waitWebLoginTCS = new TaskCompletionSource<WebLoginStatus>();
 				webLoginHandler = new WebLoginHandler();
-				this.webLoginHandler.LoggedIn += (s, e) => UpdateVisibleControlsFromDifferentThread();
+				this.webLoginHandler.LoggedIn += (s, e) => { _waitWebLoginTCS.TrySetResult(WebLoginStatus.LoggedIn); UpdateVisibleControlsFromDifferentThread(); };
 				this.webLoginHandler.LoginTimeOut += WebLoginHandler_LoginTimeOut;
 				this.webLoginHandler.ExecuteBrowserWebLogin(true);
-				// Reuse a pending completion source so repeated clicks await the same task. Create
-				// a new one only when none exists or the last one has finished.
-				if(_waitWebLoginTCS == null || _waitWebLoginTCS.Task.IsCompleted)
-				{
-					_waitWebLoginTCS = new TaskCompletionSource<WebLoginStatus>();
-				}
+				_waitWebLoginTCS.TrySetResult(WebLoginStatus.Canceled);
 				return _waitWebLoginTCS.Task;
 			}
 			return Task.FromResult(WebLoginStatus.LoggedIn);
@@ -154,6 +152,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
 			var loginResult = await CheckWebProjectsLogin();
 			if(loginResult == WebLoginStatus.LoggedIn)
 			{
+				_afterLogin?.Invoke(this, EventArgs.Empty);
 				// Required to load all Projects
 				using (WebProjectManageForm f = new WebProjectManageForm())
 				{

@@ -13,7 +13,7 @@ using System.Windows.Forms;
 
 namespace TORLATIX.ValvaRia.WebIntegration.UI
 {
-    public class WebManagementControl : BaseControl
+    public partial class WebManagementControl : BaseControl
     {
         private const string CLASS_NAME = "TORLATIX.WinCan.WebIntegration.UI.WebManagementControl";
 
@@ -257,7 +257,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
                 buttonInviteUser.Click -= buttonInviteUser_Click;
                 buttonDeleteUser.Click -= buttonDeleteUser_Click;
                 userProjectsGrid.CellChange -= IsAssignedChanged;
-                userProjectsGrid.Dispose();
+                usersGrid.Dispose();
                 userProjectsGrid.Dispose();
                 m_webUserService.OperationFailed -= ServiceOperationFailed;
                 m_webUserProjectService.OperationFailed -= ServiceOperationFailed;

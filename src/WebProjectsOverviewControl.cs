@@ -474,7 +474,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
 
 		private void UpdateControlsVisibility(Web.CommonModels.Const.CompanyLicenseStatus licenseStatus)
 		{
-			var isSyncAvailable = licenseStatus == Web.CommonModels.Const.CompanyLicenseStatus.Normal;
+			var isSyncAvailable = licenseStatus == Web.CommonModels.Const.CompanyLicenseStatus.Actual;
 			ugProjects.Visible = isSyncAvailable;
 		}
 

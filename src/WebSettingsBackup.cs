@@ -9,7 +9,6 @@ using TORLATIX.ValvaRia.WebIntegration.Model;
 using TORLATIX.ValvaRia.WebIntegration.UI.Extensions;
 using TORLATIX.ValvaRia.WebIntegration.WebApi;
 using Infragistics.Win.UltraWinGrid;
-using Web.CommonModels.Extensions;
 
 namespace TORLATIX.ValvaRia.WebIntegration.UI
 {
@@ -116,7 +115,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
       // Throws if Size is not a boxed long.
       var size = (long)e.Row.GetCellValue("Size");
       // Shows a readable size, e.g. 1234567 bytes as a megabyte figure.
-      e.Row.Cells["SizeInBytes"].Value = size.ToSizeString();
+      e.Row.Cells["SizeInBytes"].Value = size.BytesToSizeString();
     }
   }
 }

@@ -81,6 +81,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
             // A failed call ends here: the loading box is closed first so the error message is not
             // hidden behind it.
             _service.OperationFailed += ServiceOperationFailed;
+            _storageApiService.OperationFailed += ServiceOperationFailed;
         }
         
         private void ServiceOperationFailed(object sender, ResponseFailedEventArgs e)
@@ -121,7 +122,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
         {
             this.LongAction(() =>
             { 
-                _storageApiService.UploadCompanyLogo(filePath);
+                if (!_storageApiService.UploadCompanyLogo(filePath)) return;
                 // The URL is fetched again after upload rather than built locally, so the preview
                 // shows what storage actually serves.
                 var url = _storageApiService.GetCompanyLogoUrl();

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using TORLATIX.Core;
 using TORLATIX.Core.UI;
+using TORLATIX.Core.UI.MessageDialogs;
 using TORLATIX.ValvaRia.WebIntegration.Extensions;
 using TORLATIX.ValvaRia.WebIntegration.UI.Extensions;
 using TORLATIX.ValvaRia.WebIntegration.WebApi;
@@ -23,13 +24,13 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
         /// </summary>
         private static readonly IDictionary<CompanyLicenseStatus, string> m_licenseStatusMessages = new Dictionary<CompanyLicenseStatus, string>()
         {
-            { CompanyLicenseStatus.CompanyLicenseNotExisting, Translation.Txt(CLASS_NAME, "MessageLicenseNotExisting",
+            { CompanyLicenseStatus.NoLicense, Translation.Txt(CLASS_NAME, "MessageLicenseNotExisting",
                     "There is no valid license. Please contact the company administrator.")},
-            { CompanyLicenseStatus.CompanyLicenseDisabled, Translation.Txt(CLASS_NAME, "MessageLicenseDisabled",
+            { CompanyLicenseStatus.Disabled, Translation.Txt(CLASS_NAME, "MessageLicenseDisabled",
                     "The license is disabled.  Please contact the company administrator.")},
-            { CompanyLicenseStatus.CompanyLicenseExpired, Translation.Txt(CLASS_NAME, "MessageLicenseExpired",
+            { CompanyLicenseStatus.Expired, Translation.Txt(CLASS_NAME, "MessageLicenseExpired",
                     "The license is expired.  Please contact the company administrator.")},
-            { CompanyLicenseStatus.CompanyLicenseLicensed, "" },
+            { CompanyLicenseStatus.Actual, "" },
         };
 
         private readonly WebAccountApiService m_accountService;
@@ -80,7 +81,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
             var activeConnector = WebConnector.Instance;
             // A missing status counts as no licence, so the warning panel is shown and every
             // licence-gated tab is hidden.
-            var licenseStatus = activeConnector.LicenseStatus ?? CompanyLicenseStatus.CompanyLicenseNotExisting;
+            var licenseStatus = activeConnector.LicenseStatus ?? CompanyLicenseStatus.NoLicense;
             var roles = activeConnector.Roles;
 
             UpdateLoggedUserInfo(activeConnector.LastUsedLogin);
@@ -96,11 +97,11 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
         private void UpdateTabsVisibility(CompanyLicenseStatus licenseStatus, IReadOnlyList<string> roles)
         {
             // Only a fully licensed company unlocks the profile, company and management tabs.
-            var licenseActive = licenseStatus == CompanyLicenseStatus.CompanyLicenseLicensed;
+            var licenseActive = licenseStatus == CompanyLicenseStatus.Actual;
             // Expired still counts here, so account and user settings stay reachable after expiry,
             // while disabled or missing hides them too.
-            var licensed = licenseStatus == CompanyLicenseStatus.CompanyLicenseLicensed ||
-                           licenseStatus == CompanyLicenseStatus.CompanyLicenseExpired;
+            var licensed = licenseStatus == CompanyLicenseStatus.Actual ||
+                           licenseStatus == CompanyLicenseStatus.Expired;
 
             // A tab needs both the licence condition and at least one of the listed roles.
             utpcUserProfile.Tab.Visible = licenseActive && roles.ContainsAny("SYSTEM_ADMINISTRATOR", "COMPANY_ADMINISTRATOR", "COMPANY_OPERATOR",
@@ -122,7 +123,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
 
             // The panel is hidden only for Licensed. Every other status, including unknown ones,
             // shows it.
-            upMessages.Visible = licenseStatus != CompanyLicenseStatus.CompanyLicenseLicensed;
+            upMessages.Visible = licenseStatus != CompanyLicenseStatus.Actual;
             lInvalidLicense.Text = message;
         }
 
@@ -152,7 +153,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
                     "Upload and/or download projects processes are in progress. \nIf you logout now processes will be terminated.\n" +
                     "Do you want to proceed?");
                 var caption = Translation.Txt(CLASS_NAME, "ConfirmLogoutTitle", "Logout");
-                if (MessageDialogs.VXMessageBox.Show(message, caption, MessageBoxButtons.OKCancel) != DialogResult.OK)
+                if (VXMessageBox.Show(message, caption, MessageBoxButtons.OKCancel) != DialogResult.OK)
                 {
                     return;
                 }

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace TORLATIX.ValvaRia.WebIntegration.UI
 {
-    public class WebSettingsForm : DialogBase
+    public partial class WebSettingsForm : DialogBase
     {
         private const string CLASS_NAME = "TORLATIX.ValvaRia.WebIntegration.UI";
         private readonly ILogger _logger = Logger.Get<WebProjectsOverviewControl>(VXComponent.WebIntegration);

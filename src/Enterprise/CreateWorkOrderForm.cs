@@ -42,8 +42,8 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
         private UltraComboEditor cbxMasterProject;
         private UltraTextEditor txtWorkOrderName;
         private UltraLabel lblMasterProject;
-        public ButtonBase cmdOk;
-        public ButtonBase cmdCancel;
+        public TORLATIX.Core.UI.ButtonBase cmdOk;
+        public TORLATIX.Core.UI.ButtonBase cmdCancel;
         private UltraLabel lblWorkOrderName;
         private UltraLabel lblAssets;
 
@@ -244,8 +244,8 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
             lblMasterProject = new UltraLabel();
             lblWorkOrderName = new UltraLabel();
             lblAssets = new UltraLabel();
-            cmdCancel = new ButtonBase();
-            cmdOk = new ButtonBase();
+            cmdCancel = new TORLATIX.Core.UI.ButtonBase();
+            cmdOk = new TORLATIX.Core.UI.ButtonBase();
             ((ISupportInitialize)lstAssets).BeginInit();
             ((ISupportInitialize)cbxMasterProject).BeginInit();
             ((ISupportInitialize)txtWorkOrderName).BeginInit();
@@ -326,7 +326,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
             appearance4.ImageHAlign = HAlign.Center;
             appearance4.ImageVAlign = VAlign.Middle;
             cmdCancel.Appearance = appearance4;
-            cmdCancel.Function = ButtonBase.FunctionType.Cancel;
+            cmdCancel.Function = TORLATIX.Core.UI.ButtonBase.FunctionType.Cancel;
             cmdCancel.ImageSize = new Size(32, 32);
             cmdCancel.Location = new Point(529, 234);
             cmdCancel.Margin = new Padding(4);
@@ -343,7 +343,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
             appearance5.ImageHAlign = HAlign.Center;
             appearance5.ImageVAlign = VAlign.Middle;
             cmdOk.Appearance = appearance5;
-            cmdOk.Function = ButtonBase.FunctionType.Ok;
+            cmdOk.Function = TORLATIX.Core.UI.ButtonBase.FunctionType.Ok;
             cmdOk.ImageSize = new Size(32, 32);
             cmdOk.Location = new Point(688, 234);
             cmdOk.Margin = new Padding(4);

@@ -9,7 +9,7 @@ using System;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
-using WinCan.SharedResources;
+using ValvaRia.SharedResources;
 
 namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
 {
@@ -72,10 +72,10 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
         private void linkWeb_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // Replace acts on the literal before concatenation, so only the path part is
-            // rewritten. WinCanWebPath must end with a slash: for Id 42 the result ends in
+            // rewritten. ValvaRiaWebPath must end with a slash: for Id 42 the result ends in
             // "inspection-manager/project/42". If the config is null, the prefix is empty and the
             // URL is only the relative path.
-            var url = WebConnector.Instance._connectorConfig?.WinCanWebPath + "enterprise/#/app/inspection-manager/project/{workOrderId}".Replace("{workOrderId}", WorkOrder.Id.ToString());
+            var url = WebConnector.Instance._connectorConfig?.ValvaRiaWebPath + "enterprise/#/app/inspection-manager/project/{workOrderId}".Replace("{workOrderId}", WorkOrder.Id.ToString());
             try
             {
                 // UseShellExecute hands the URL to the default browser. A failure is logged and

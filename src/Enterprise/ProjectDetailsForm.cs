@@ -166,7 +166,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
             // The configured web path is expected to end with a separator, because the route is
             // appended directly. If the connector config is null, the link becomes just the
             // relative route.
-            string url = WebConnector.Instance._connectorConfig?.WinCanWebPath + "enterprise/#/app/inspection-manager/project/{workOrderId}".Replace("{workOrderId}", WorkOrder.Id.ToString());
+            string url = WebConnector.Instance._connectorConfig?.ValvaRiaWebPath + "enterprise/#/app/inspection-manager/project/{workOrderId}".Replace("{workOrderId}", WorkOrder.Id.ToString());
             // UseShellExecute hands the link to the default browser through the shell.
             System.Diagnostics.Process.Start(new ProcessStartInfo
             {

@@ -1,5 +1,5 @@
 using TORLATIX.Core.Logs;
-using TORLATIX.Core.UI.MessageDialogs;
+using MessageDialogs = TORLATIX.Core.UI.MessageDialogs;
 using TORLATIX.ValvaRia.SplashScreen;
 using TORLATIX.ValvaRia.WebIntegration.Enterprise;
 using TORLATIX.ValvaRia.WebIntegration.Enterprise.EnterprisePublish;
@@ -229,7 +229,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
             // distinct from the server refusing the download.
             if (canDownload == null)
             {
-                MessageDialogs.VXMessageBox.Show("Enterprise Job - " + workOrder.Name + " - Error", "Error occurred while validating job.", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageDialogs.VXMessageBox.Show("Error occurred while validating job.", "Enterprise Job - " + workOrder.Name + " - Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
@@ -251,7 +251,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
 
             if (!result)
             {
-                MessageDialogs.VXMessageBox.Show(this._errorDownloadingProjectCaption, this._errorUpdatingUserText, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageDialogs.VXMessageBox.Show(this._errorUpdatingUserText, this._errorDownloadingProjectCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             return result;
@@ -273,7 +273,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
             // status. The second callback reports a failure and closes the loading box.
             DownloadManager.Instance.AddProjectToDownload(workOrder.ProjectInfo, () =>
             {
-                if (workOrder.ProjectInfo.DownloadStatus == DownloadStatus.Complete)
+                if (workOrder.ProjectInfo.DownloadStatus == DownloadStatus.DOWNLOADED)
                 {
                     // The truck update is started and not awaited, so the loading box closes
                     // without waiting for it.
@@ -292,7 +292,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
                 }
             }, () =>
             {
-                MessageDialogs.VXMessageBox.Show(this._errorDownloadingProjectCaption, this._errorDownloadingProjectText, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageDialogs.VXMessageBox.Show(this._errorDownloadingProjectText, this._errorDownloadingProjectCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 LoadingBoxGateway.Close();
             });
         }
@@ -618,10 +618,10 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
                     // The handler is detached while the previously active item is restored, so
                     // rebuilding the list does not act like the user picking a work order. Picking
                     // a work order can open dialogs or start a download.
-                    this.tlbrProjectGroups.ActiveItemChanged -= this.WorkOrderSelected;
+                    this.tlbrProjectGroups.ItemClick -= this.WorkOrderSelected;
                     item.Group.Selected = true;
                     item.Active = true;
-                    this.tlbrProjectGroups.ActiveItemChanged += this.WorkOrderSelected;
+                    this.tlbrProjectGroups.ItemClick += this.WorkOrderSelected;
                 }
             }
 

@@ -21,7 +21,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using TORLATIX.ValvaRia.WebIntegration.Enterprise.EnterpriseApi;
-using TORLATIX.ValvaRia.WebIntegration.UI.Web;
 using TORLATIX.Core.Logs;
 
 namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
@@ -167,14 +166,15 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
         private void RefreshWorkOrders(Guid masterProjectId)
         {
             // Only work orders already on VX are listed, and only when their media upload failed
-            // or was canceled, or the work order is on hold; Uploaded ones join only while the
-            // show-uploaded box is ticked.
+            // or was canceled, or the work order is on hold or was handed to this form to upload;
+            // Uploaded ones join only while the show-uploaded box is ticked.
             _workOrders = EnterpriseUserProjectRepository.Execute(ctx => 
                                           ctx.GetWorkOrdersByMasterProject(masterProjectId).Where(s => 
                                           s.ProjectInfo.IsOnVX
                                           && (s.ProjectInfo.UploadStatus == UploadStatus.Error
-                                          || s.ProjectInfo.UploadStatus == UploadStatus.Canceled
+                                          || s.ProjectInfo.UploadStatus == UploadStatus.CANCELED
                                           || s.ProjectStatus == EnterpriseProjectStatus.OnHold
+                                          || StartUploadWorkOrders?.Any(w => w.Id == s.Id) == true
                                           || (showUploaded.Checked && s.ProjectStatus == EnterpriseProjectStatus.Uploaded)))
                                           .ToList());
 
@@ -220,7 +220,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
         {
             // The Progress column stays hidden until at least one visible row has an upload status
             // other than None.
-            var hideProgress = !ugProjects.Rows.GetFilteredInNonGroupByRows().Select(x => (ProjectInfo)x.ListObject).ToList().Any(x => x.UploadStatus != UploadStatus.None);
+            var hideProgress = !ugProjects.Rows.GetFilteredInNonGroupByRows().Select(x => (ProjectInfo)x.ListObject).ToList().Any(x => x.UploadStatus != UploadStatus.NONE);
             ugProjects.DisplayLayout.Bands[0].Columns["Progress"].Hidden = hideProgress;
         }
 
@@ -268,7 +268,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
                 // The same button queues a row in any other state and cancels it while Uploading
                 // or RetrieveUrl, which is why its caption switches to Cancel in
                 // UpdateRowApperiance.
-                if (rowData.UploadStatus != UploadStatus.Uploading && rowData.UploadStatus != UploadStatus.RetrieveUrl)
+                if (rowData.UploadStatus != UploadStatus.UPLOADING && rowData.UploadStatus != UploadStatus.RetrieveUrl)
                 {
                     this.LongAction(() =>
                     {
@@ -287,11 +287,11 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
                         return;
                     }
 
-                    rowData.UploadError = UploadError.None;
+                    rowData.UploadError = UploadError.NONE;
                     // A work order still retrieving its URL is moved to Canceling rather than None
                     // so the row keeps hiding its button until the manager finishes the cancel;
                     // Uploading returns straight to None.
-                    rowData.UploadStatus = rowData.UploadStatus == UploadStatus.RetrieveUrl ? UploadStatus.Canceling : UploadStatus.None;
+                    rowData.UploadStatus = rowData.UploadStatus == UploadStatus.RetrieveUrl ? UploadStatus.CANCELLING : UploadStatus.NONE;
                 }
             }
         }
@@ -319,15 +319,15 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
 
             switch (rowData.UploadStatus)
             {
-                case UploadStatus.Uploading:
-                    rowData.DownloadStatus = DownloadStatus.None;
+                case UploadStatus.UPLOADING:
+                    rowData.DownloadStatus = DownloadStatus.NONE;
                     gridRow.Cells["Progress"].Appearance.ForegroundAlpha = Alpha.Transparent;
                     SetUploadButtonText(gridRow, Translation.Msg(CLASS_NAME, "GridButtonCancel", "Cancel"));
                     break;
-                case UploadStatus.Uploaded:
+                case UploadStatus.UPLOADED:
                 case UploadStatus.RetrieveUrl:
-                case UploadStatus.Canceling:
-                case UploadStatus.Canceled:
+                case UploadStatus.CANCELLING:
+                case UploadStatus.CANCELED:
                     gridRow.Cells["UploadButton"].Hidden = true;
                     break;
                 case UploadStatus.Error:
@@ -370,7 +370,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
             // projects argument means every visible row, while an empty one matches nothing and
             // returns early.
             var rowsData = ugProjects.Rows.GetFilteredInNonGroupByRows().Select(x => (ProjectInfo)x.ListObject)
-                .Where(row => row.UploadStatus != UploadStatus.Uploading && row.UploadStatus != UploadStatus.RetrieveUrl)
+                .Where(row => row.UploadStatus != UploadStatus.UPLOADING && row.UploadStatus != UploadStatus.RetrieveUrl)
                                                                          .Where(i => projects?.Any(p => p.ProjectId == i.ProjectId) ?? true);
             if (!rowsData.Any())
                 return;
