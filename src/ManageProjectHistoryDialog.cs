@@ -149,14 +149,14 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
                 // A null result from the service becomes an empty list, so the filters below never
                 // see null and an empty history ends at the "no data" text.
                 _history = _projectService.GetProjectHistory(_projectInfo.ProjectId, _projectInfo.WebProjectId) ?? new BindingList<Model.ProjectLog>();
-                // Each group is a deferred LINQ query over _history, so Count() and grid binding
-                // each re-run the filter. Each group takes two log types, for example Downloaded
+                // Each group is a list taken from _history, as a binding source cannot rewind a
+                // deferred query under Mono. Each group takes two log types, for example Downloaded
                 // and DataDelivery both land in the download grid.
-                var downloadHistory = _history.Where(h => h.Type == WebProjectLogType.Downloaded || h.Type == WebProjectLogType.DataDelivery);
+                var downloadHistory = _history.Where(h => h.Type == WebProjectLogType.Downloaded || h.Type == WebProjectLogType.DataDelivery).ToList();
                 projectDownloadHistoryBindingSource.DataSource = downloadHistory;
-                var viewHistory = _history.Where(h => h.Type == WebProjectLogType.Viewed || h.Type == WebProjectLogType.Displayed);
+                var viewHistory = _history.Where(h => h.Type == WebProjectLogType.Viewed || h.Type == WebProjectLogType.Displayed).ToList();
                 projectViewHistoryBindingSource.DataSource = viewHistory;
-                var sharedHistory = _history.Where(h => h.Type == WebProjectLogType.Shared || h.Type == WebProjectLogType.Created);
+                var sharedHistory = _history.Where(h => h.Type == WebProjectLogType.Shared || h.Type == WebProjectLogType.Created).ToList();
                 projectSharedHistoryBindingSource.DataSource = sharedHistory;
 
                 var typeTexts = new List<object>();

@@ -27,7 +27,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
                 {
                     timer.Stop();
                     timedOut = true;
-                    Application.OpenForms.OfType<LoginWebRegisterForm>().FirstOrDefault()?.Close();
+                    Application.OpenForms.OfType<LoginWebRegisterForm>().LastOrDefault()?.Close();
                 };
                 LoginWebRegisterForm.OpenLoginDialog();
             }

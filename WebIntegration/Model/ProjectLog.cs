@@ -1,5 +1,3 @@
-using System;
-
 namespace TORLATIX.ValvaRia.WebIntegration.Model
 {
     /// <summary>The kinds of event in a web project's history.</summary>
@@ -16,9 +14,8 @@ namespace TORLATIX.ValvaRia.WebIntegration.Model
     /// <summary>One event in a web project's history.</summary>
     public class ProjectLog
     {
-        public DateTime Date { get; set; }
-
-        public string DateTxt => Date.ToLocalTime().ToString("g");
+        /// <summary>When it happened, as the service writes it.</summary>
+        public string DateTxt { get; set; }
 
         public string UserName { get; set; }
 

@@ -90,12 +90,21 @@ namespace TORLATIX.ValvaRia.WebIntegration.WebPublish
             }
         }
 
-        /// <summary>Changes the project being worked on (the latest object shown for it).</summary>
+        /// <summary>
+        /// Changes the project being worked on (the latest object shown for it). A screen that shows it
+        /// and has closed does not stop the work.
+        /// </summary>
         protected void Update(Action<ProjectInfo> change)
         {
             ProjectInfo project;
             lock (m_sync) project = m_current;
-            change(project);
+            try
+            {
+                change(project);
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         /// <summary>Runs the action on the thread that queued the last project, or here.</summary>
@@ -132,16 +141,12 @@ namespace TORLATIX.ValvaRia.WebIntegration.WebPublish
                     project = m_queue[0];
                     m_queue.RemoveAt(0);
                     cancelled = m_cancelled.Remove(project);
-                    m_current = cancelled ? null : project;
-                }
-                if (cancelled)
-                {
-                    Cancelled(project);
-                    continue;
+                    m_current = project;
                 }
                 try
                 {
-                    Process(project);
+                    if (cancelled) Update(Cancelled);
+                    else Process(project);
                 }
                 catch (Exception e)
                 {

@@ -36,7 +36,7 @@ namespace CloudServer
                 var company = RequireUser(req).CompanyId;
                 return WorkOrders.Where(w => w.CompanyId == company).Select(w => new
                 {
-                    w.Id, w.ProjectId, w.MasterProjectId, w.Name, ProjectStatus = w.Status, w.AssignedUserId, w.TruckName,
+                    w.Id, w.ProjectId, w.MasterProjectId, w.Name, ProjectStatus = w.Status,
                     CompanyId = EnterpriseId(w.CompanyId), WebProjectId = Projects.FirstOrDefault(p => p.Complete && p.ProjectId == w.ProjectId)?.Id,
                 });
             });

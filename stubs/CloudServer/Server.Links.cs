@@ -17,8 +17,8 @@ namespace CloudServer
 
         public List<HistoryRecord> History { get; } = new List<HistoryRecord>();
 
-        /// <summary>Download addresses handed out: ticket, file and end of validity.</summary>
-        private readonly Dictionary<string, Tuple<string, DateTime>> fileTickets = new Dictionary<string, Tuple<string, DateTime>>();
+        /// <summary>The download addresses handed out.</summary>
+        public List<FileTicketRecord> FileTickets { get; } = new List<FileTicketRecord>();
 
         /// <summary>How long a file's download address works.</summary>
         public TimeSpan FileUrlLifetime { get; set; } = TimeSpan.FromMinutes(15);
@@ -81,8 +81,9 @@ namespace CloudServer
             Map("GET", "api/projects/{id}/file-url", req => FileUrl(FindProject(req), req["key"]));
             Map("GET", "files/{ticket}/{name}", req =>
             {
-                if (!fileTickets.TryGetValue(req["ticket"], out var ticket) || ticket.Item2 < DateTime.UtcNow) throw new HttpError(410, "The download address has expired.");
-                return Reply.Bytes(File.ReadAllBytes(ticket.Item1));
+                var ticket = FileTickets.FirstOrDefault(t => t.Ticket == req["ticket"]);
+                if (ticket == null || ticket.Expires < DateTime.UtcNow) throw new HttpError(410, "The download address has expired.");
+                return Reply.Bytes(File.ReadAllBytes(ticket.File));
             });
         }
 
@@ -91,9 +92,10 @@ namespace CloudServer
         {
             var file = Path.Combine(project.Folder ?? "", key ?? "");
             if (project.Folder == null || !File.Exists(file)) throw new HttpError(404, "The file does not exist.");
-            var ticket = Guid.NewGuid().ToString("N");
-            fileTickets[ticket] = Tuple.Create(file, DateTime.UtcNow + FileUrlLifetime);
-            return $"{Url}files/{ticket}/{Uri.EscapeDataString(Path.GetFileName(file))}";
+            var ticket = new FileTicketRecord { Ticket = Guid.NewGuid().ToString("N"), File = file, Expires = DateTime.UtcNow + FileUrlLifetime };
+            ticket.Address = $"{Url}files/{ticket.Ticket}/{Uri.EscapeDataString(Path.GetFileName(file))}";
+            FileTickets.Add(ticket);
+            return ticket.Address;
         }
 
         /// <summary>The web address of a link, as the desktop's link grid builds it.</summary>
@@ -131,6 +133,14 @@ namespace CloudServer
         [JsonIgnore] public int CompanyId;
     }
 
+    public class FileTicketRecord
+    {
+        public string Ticket;
+        public string File;
+        public DateTime Expires;
+        public string Address;
+    }
+
     public class LinkMailRecord
     {
         public string To;
@@ -142,7 +152,8 @@ namespace CloudServer
     public class HistoryRecord
     {
         [JsonIgnore] public int WebProjectId;
-        public DateTime Date;
+        [JsonIgnore] public DateTime Date;
+        public string DateTxt => Date.ToLocalTime().ToString("g");
         public string UserName;
         public string Text;
         /// <summary>A WebProjectLogType name: Created, Shared, Viewed, Downloaded and so on.</summary>

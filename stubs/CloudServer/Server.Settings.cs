@@ -105,7 +105,7 @@ namespace CloudServer
             });
             Map("GET", "api/storage/company-logo/url", req => LogoUrl(CompanyOf(RequireUser(req))));
             // The logo is public: a picture box loads it without a token.
-            Map("GET", "files/company-logo/{id}", req =>
+            Map("GET", "company-logos/{id}", req =>
             {
                 var company = Companies.FirstOrDefault(c => c.Id.ToString() == req["id"] && c.LogoFile != null) ?? throw new HttpError(404, "There is no logo.");
                 return Reply.Bytes(File.ReadAllBytes(company.LogoFile), "image/" + Path.GetExtension(company.LogoFile).TrimStart('.'));
@@ -170,7 +170,7 @@ namespace CloudServer
             return (user.Id, project.Id);
         }
 
-        private string LogoUrl(CompanyRecord company) => company.LogoFile == null ? null : $"{Url}files/company-logo/{company.Id}";
+        private string LogoUrl(CompanyRecord company) => company.LogoFile == null ? null : $"{Url}company-logos/{company.Id}";
 
         private object CompanyProfile(CompanyRecord c) => new
         {

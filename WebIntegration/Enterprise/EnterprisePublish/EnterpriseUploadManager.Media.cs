@@ -33,16 +33,18 @@ namespace TORLATIX.ValvaRia.WebIntegration.Enterprise.EnterprisePublish
 
         public void AddWorkOrderToUploadMedias(ProjectInfo project)
         {
+            if (Pending.Contains(project))
+            {
+                return;
+            }
+            Save(project, w => w.ProjectStatus = EnterpriseProjectStatus.OnHold);
+            Log(project, Translation.Txt(CLASS_NAME, "LogQueued", "added to the media upload queue"));
             project.UploadError = UploadError.NONE;
             project.ProgressErrorText = null;
             project.UploadErrorCustomText = null;
             project.Progress = 0;
             project.UploadStatus = UploadStatus.UPLOADING;
-            if (Enqueue(project))
-            {
-                Save(project, w => w.ProjectStatus = EnterpriseProjectStatus.OnHold);
-                Log(project, Translation.Txt(CLASS_NAME, "LogQueued", "added to the media upload queue"));
-            }
+            Enqueue(project);
         }
 
         /// <summary>Takes the project's order out of the queue; false once its upload has started.</summary>

@@ -346,7 +346,7 @@ namespace Infragistics.Win.UltraWinGrid
                 e.Value = value == null ? cell.Column.NullText : Convert.ToString(value);
         }
 
-        /// <summary>A value the user typed: stored, then BeforeRowUpdate may cancel it and AfterRowUpdate follows.</summary>
+        /// <summary>A value the user typed: stored, then BeforeRowUpdate may cancel it and AfterRowUpdate follows; the row is initialized again.</summary>
         private void View_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
@@ -367,6 +367,7 @@ namespace Infragistics.Win.UltraWinGrid
                 cell.Value = old;
             else
                 AfterRowUpdate?.Invoke(this, new RowEventArgs(cell.Row));
+            RaiseInitializeRow(cell.Row, true);
         }
 
         private void View_CurrentCellDirtyStateChanged(object sender, EventArgs e)
@@ -382,6 +383,13 @@ namespace Infragistics.Win.UltraWinGrid
         private void View_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            // Mono's check box cell toggles without CurrentCellDirtyStateChanged: a change not yet committed is committed here.
+            if (cell != null && view.CurrentCell is DataGridViewCheckBoxCell box && box.RowIndex == e.RowIndex && box.ColumnIndex == e.ColumnIndex
+                && !Equals(box.EditedFormattedValue, cell.Value))
+            {
+                view.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                CellChange?.Invoke(this, new CellEventArgs(cell));
+            }
             if (cell != null && cell.Column.Style == ColumnStyle.Button && !cell.Hidden && !ShownAsText(cell) && !Disabled(cell.Row))
                 ClickCellButton?.Invoke(this, new CellEventArgs(cell));
         }

@@ -19,11 +19,6 @@ namespace TORLATIX.ValvaRia.WebIntegration.Enterprise.EnterpriseApi.Model
 
         public EnterpriseProjectStatus ProjectStatus { get; set; }
 
-        public Guid? AssignedUserId { get; set; }
-
-        /// <summary>The PC holding the order.</summary>
-        public string TruckName { get; set; }
-
         public ProjectInfo ProjectInfo { get; set; }
 
         /// <summary>True when the status is one the web service keeps, so a change of it is sent there.</summary>

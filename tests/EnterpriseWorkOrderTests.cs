@@ -1,0 +1,341 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CloudServer;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinExplorerBar;
+using TORLATIX.Core;
+using TORLATIX.Core.UI.MessageDialogs;
+using TORLATIX.ValvaRia.Data.EF;
+using TORLATIX.ValvaRia.Database;
+using TORLATIX.ValvaRia.WebIntegration;
+using TORLATIX.ValvaRia.WebIntegration.Enterprise;
+using TORLATIX.ValvaRia.WebIntegration.Enterprise.EnterpriseApi.Model;
+using TORLATIX.ValvaRia.WebIntegration.Enterprise.Repository;
+using TORLATIX.ValvaRia.WebIntegration.Model;
+using TORLATIX.ValvaRia.WebIntegration.UI.Enterprise;
+using TORLATIX.ValvaRia.WebIntegration.UI.Enterprise.Models;
+using TORLATIX.ValvaRia.WebIntegration.UI.FormServices;
+using TORLATIX.ValvaRia.WebIntegration.WebPublish;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace Tests
+{
+    /// <summary>
+    /// The enterprise work-order list against the cloud stand-in's seeded work orders (signed in as the operator).
+    /// Each test uses its own orders, since the server is shared by the class.
+    /// </summary>
+    public class EnterpriseWorkOrderTests : IClassFixture<CloudFixture>, IDisposable
+    {
+        private readonly CloudFixture cloud;
+        private readonly List<Form> hosts = new List<Form>();
+        private readonly List<Timer> timers = new List<Timer>();
+        private readonly List<SpreadMessageEventArgs> messages = new List<SpreadMessageEventArgs>();
+        private readonly ProjectListEnterprise list;
+
+        public EnterpriseWorkOrderTests(CloudFixture cloud)
+        {
+            this.cloud = cloud;
+            VXMessageBox.Answers.Clear();
+            VXMessageBox.DefaultAnswer = null;
+            Assert.True(new WebAccountService().Login("operator@demo-pipes.test", "secret", false));
+            Messaging.MessageSpread += OnMessage;
+            list = OpenList();
+            SelectMasterProject(list, "North District Sewers");
+        }
+
+        public void Dispose()
+        {
+            Messaging.MessageSpread -= OnMessage;
+            timers.ForEach(t => t.Dispose());
+            hosts.ForEach(h => h.Dispose());
+        }
+
+        [Fact]
+        public void ListShowsMasterProjectsAndWorkOrdersByGroupAndFilters()
+        {
+            Assert.Equal(new[] { "Harbour Road", "North District Sewers" }, Combo(list).Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText));
+            Assert.Contains("Mill Lane manholes", Names(list.ToDoGroup));
+            Assert.Contains("Church Road", Names(list.InProgressGroup));
+            Assert.Equal(new[] { "Station Square" }, Names(list.SubmittedGroup));
+            Assert.DoesNotContain("Park Avenue", list.ToDoGroup.Items.Concat(list.InProgressGroup.Items).Concat(list.SubmittedGroup.Items).Select(i => i.Text));
+
+            Assert.Equal("North District Sewers", OpenList().CurrentMasterProject.Name);
+
+            var combo = Combo(list);
+            combo.SelectedItem = null;
+            combo.Text = "HARB";
+            Assert.Equal(new[] { "Harbour Road" }, combo.Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText));
+        }
+
+        [Fact]
+        public void ToDoOrderShowsWhatIsLeftAndOkTakesItDownloadsAndOpensIt()
+        {
+            var shown = new List<string>();
+            WhenShown<ToDoActionWorkOrderForm>(f => Label(f, "lblNodeValue") != "loading...", f =>
+            {
+                shown.Add(Label(f, "lblSecValue") + "/" + Label(f, "lblNodeValue"));
+                f.DialogResult = shown.Count == 1 ? DialogResult.Cancel : DialogResult.OK;
+            });
+            Click(list, "Mill Lane manholes");
+            Assert.Equal("ToDo", Order("Mill Lane manholes").Status);
+
+            var order = Click(list, "Main Street pipes");
+            Assert.Equal(new[] { "7/8", "7/8" }, shown);
+            Until(() => messages.Any(m => m.Message == Messages.EditProject && (Guid)m.Args[0] == order.ProjectId));
+            Assert.True(VXProjectHelper.IsProjectAvailable(order.ProjectId));
+            var record = Order("Main Street pipes");
+            Assert.Equal("InProgress", record.Status);
+            Assert.Equal(Server.EnterpriseId(3), record.AssignedUserId);
+            Until(() => Order("Main Street pipes").TruckName == EnterpriseAliasUpdateManager.TruckName);
+            Until(() => list.InProgressGroup.Items.Any(i => i.Text == "[On local VX] Main Street pipes"));
+        }
+
+        [Fact]
+        public void OrderHeldByAnotherPcShowsItsEventLogAndSubmittedOneOpensAfterItsQuestion()
+        {
+            var logRows = -1;
+            WhenShown<DownloadingNotAllowedForm>(f => Control<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "gridLogList").DataSource is List<WorkOrderEventLogModel>, f =>
+            {
+                logRows = ((List<WorkOrderEventLogModel>)Control<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "gridLogList").DataSource).Count;
+                f.DialogResult = DialogResult.OK;
+            });
+            Click(list, "Church Road");
+            Assert.Equal(2, logRows);
+            Assert.Equal("TRUCK-07", Order("Church Road").TruckName);
+
+            lock (cloud.Server.Sync) Order("Station Square").TruckName = EnterpriseAliasUpdateManager.TruckName;
+            VXMessageBox.Answers.Enqueue(DialogResult.Yes);
+            var order = Click(list, "Station Square");
+            Until(() => messages.Any(m => m.Message == Messages.EditProject && (Guid)m.Args[0] == order.ProjectId));
+            Assert.Equal("Submitted", Order("Station Square").Status);
+        }
+
+        [Fact]
+        public void MenuMovesToInProgressAndSubmittedAndResetsToToDo()
+        {
+            SelectMasterProject(list, "Harbour Road");
+            WhenShown<ToDoActionWorkOrderForm>(null, f => f.DialogResult = DialogResult.OK);
+            WhenShown<ResetWorkOrderForm>(null, f => f.DialogResult = DialogResult.OK);
+
+            var order = Menu(list, "Quay section A", "Move to In Progress");
+            Until(() => Order("Quay section A").TruckName != null && list.InProgressGroup.Items.Any(i => i.Text == "[On local VX] Quay section A"));
+            Assert.Equal("InProgress", Order("Quay section A").Status);
+
+            Menu(list, "Quay section A", "Move to Submitted");
+            Assert.Equal("Submitted", Order("Quay section A").Status);
+            Assert.Equal("ManualUpload", Order("Quay section A").UploadType);
+            Assert.Contains("Quay section A", Names(list.SubmittedGroup));
+
+            lock (cloud.Server.Sync) Order("Quay section B").TruckName = EnterpriseAliasUpdateManager.TruckName;
+            var reset = Click(list, "Quay section B");
+            Until(() => VXProjectHelper.IsProjectAvailable(reset.ProjectId) && messages.Any(m => m.Message == Messages.EditProject));
+            var folder = VXProjectHelper.ProjectDirectoryPath(reset.ProjectId);
+            Until(() => list.InProgressGroup.Items.Any(i => i.Text == "[On local VX] Quay section B"));
+            Menu(list, "Quay section B", "Reset to To Do");
+            Assert.Equal("ToDo", Order("Quay section B").Status);
+            Assert.Null(Order("Quay section B").TruckName);
+            Assert.False(Directory.Exists(folder));
+            Assert.False(TORLATIXCommon.Application.Environment.SystemDatabase.FindProjectDirByPK(reset.ProjectId).Found);
+            Assert.Contains(messages, m => m.Message == Messages.ClosingEditingProject);
+        }
+
+        [Fact]
+        public void DetailsListTheServersReviewOrTheLocalProjectsSectionsAndNodes()
+        {
+            var rows = new List<string>();
+            WhenShown<ProjectDetailsForm>(null, f =>
+            {
+                rows.Add(Control<DataGridView>(f, "sectionGrid").Rows.Count + "/" + Control<DataGridView>(f, "nodeGrid").Rows.Count + " " + Label(f, "lblCreationDateValue"));
+                f.DialogResult = DialogResult.Cancel;
+            });
+            Menu(list, "Mill Lane manholes", "Project details");
+            Assert.Equal($"3/3 {new DateTime(2026, 3, 3, 8, 0, 0)}", rows.Single());
+
+            var order = EnterpriseUserProjectRepository.Execute(ctx => ctx.WorkOrders.First(w => w.Name == "Park Avenue"));
+            var folder = Path.Combine(cloud.Root, "park");
+            var dir = TORLATIXCommon.Application.Environment.SystemDatabase.Add(order.ProjectId, order.Name, folder, "SQLITE");
+            new UserDatabase(dir.GetConnection()).ExecuteAction(ctx =>
+            {
+                ctx.SECTION.Add(new SECTION { OBJ_Key = "S1", Inspections = { new INSPECTION { INS_StartDate = new DateTime(2025, 5, 1) } } });
+                ctx.SaveAndSendMessages();
+            });
+            using (var form = new ProjectDetailsForm(order))
+            {
+                form.Show();
+                Assert.Equal(1, Control<DataGridView>(form, "sectionGrid").Rows.Count);
+                Assert.Equal(new DateTime(2025, 5, 1).ToString(), Control<DataGridView>(form, "sectionGrid").Rows[0].Cells[1].Value);
+            }
+        }
+
+        [Fact]
+        public void LogOutButtonAsksThenSignsOutAndClearsTheList()
+        {
+            VXMessageBox.Answers.Enqueue(DialogResult.Cancel);
+            Call(list, "ProjectListEnterpriseLogOut_Click", null, null);
+            Assert.True(WebConnector.Instance.IsLogged);
+
+            VXMessageBox.Answers.Enqueue(DialogResult.OK);
+            Call(list, "ProjectListEnterpriseLogOut_Click", null, null);
+            Assert.False(WebConnector.Instance.IsLogged);
+            Assert.Empty(Combo(list).Items.Cast<object>());
+            Assert.Empty(list.ToDoGroup.Items);
+        }
+
+        [Theory]
+        [InlineData("ToDoGroup", "InProgressGroup", true)]
+        [InlineData("ToDoGroup", "SubmittedGroup", false)]
+        [InlineData("InProgressGroup", "SubmittedGroup", true)]
+        [InlineData("InProgressGroup", "ToDoGroup", false)]
+        [InlineData("SubmittedGroup", "InProgressGroup", false)]
+        public void DropsFollowTheGroupRules(string source, string target, bool allowed)
+        {
+            Assert.Equal(allowed, ProjectListEnterpriseService.CanDropToGroup(source, target));
+            var item = list.ToDoGroup.Items.Concat(list.InProgressGroup.Items).Concat(list.SubmittedGroup.Items).First(i => i.Group.Key == source);
+            var args = new ItemDragOverEventArgs(item, Bar(list).Groups[target]);
+            Call(list, "AllowItemDrop", null, args);
+            Assert.Equal(allowed, args.AllowDrop);
+        }
+
+        [Fact]
+        public void EachGroupEnablesItsMenuEntries()
+        {
+            string Entries(string name)
+            {
+                var menu = MenuOf(list, name);
+                return string.Join(",", menu.Where(m => m.Enabled && m.Visible).Select(m => m.Text));
+            }
+            Assert.Equal("Move to In Progress,Project details", Entries("Mill Lane manholes"));
+            Assert.Equal("Project details", Entries("Church Road"));
+            Assert.Equal("Project details,Upload media", Entries("Station Square"));
+        }
+
+        [Fact]
+        public void RemoveProjectFilesDeletesTheFolderAndTheProjectEntry()
+        {
+            var id = Guid.NewGuid();
+            var folder = Path.Combine(cloud.Root, "remove-me");
+            TORLATIXCommon.Application.Environment.SystemDatabase.Add(id, "remove-me", folder, "SQLITE");
+            ProjectListEnterpriseService.RemoveProjectFiles(new WorkOrderInfo { Name = "x", ProjectInfo = new ProjectInfo { ProjectId = id, IsOnVX = true } });
+            Assert.False(Directory.Exists(folder));
+            Assert.False(TORLATIXCommon.Application.Environment.SystemDatabase.FindProjectDirByPK(id).Found);
+        }
+
+        [Fact]
+        public void StatusWithoutWebStatusChangesOnlyTheLocalStore()
+        {
+            var userId = EnterpriseWebConnector.Instance.UserId;
+            var order = new WorkOrderInfo { Id = 999, ProjectId = Guid.NewGuid(), MasterProjectId = Guid.NewGuid(), ProjectStatus = EnterpriseProjectStatus.OnHold, ProjectInfo = new ProjectInfo() };
+            EnterpriseUserProjectRepository.Execute(userId, ctx =>
+            {
+                ctx.WorkOrders.Add(order);
+                ctx.SaveChanges();
+            });
+            order.ProjectStatus = EnterpriseProjectStatus.Uploaded;
+            Assert.True(ProjectListEnterpriseService.UpdateWorkOrderStatus(order, userId, order.MasterProjectId));
+            Assert.Equal(EnterpriseProjectStatus.Uploaded, EnterpriseUserProjectRepository.Execute(ctx => ctx.GetWorkOrderById(order.MasterProjectId, order.ProjectId).ProjectStatus));
+
+            order.ProjectStatus = EnterpriseProjectStatus.InProgress;
+            Assert.False(ProjectListEnterpriseService.UpdateWorkOrderStatus(order, userId, order.MasterProjectId));
+        }
+
+        private ProjectListEnterprise OpenList()
+        {
+            var synchronized = false;
+            Action done = () => synchronized = true;
+            TORLATIX.ValvaRia.WebIntegration.Enterprise.Synchronization.EnterpriseRepositorySynchronizer.Instance.Synchronized += done;
+            var host = new Form { Width = 320, Height = 600 };
+            var control = new ProjectListEnterprise { Dock = DockStyle.Fill };
+            host.Controls.Add(control);
+            hosts.Add(host);
+            host.Show();
+            Until(() => synchronized && Combo(control).Items.Count == 2);
+            TORLATIX.ValvaRia.WebIntegration.Enterprise.Synchronization.EnterpriseRepositorySynchronizer.Instance.Synchronized -= done;
+            Application.DoEvents();
+            return control;
+        }
+
+        private void SelectMasterProject(ProjectListEnterprise control, string name)
+        {
+            var combo = Combo(control);
+            combo.SelectedItem = combo.Items.Cast<Infragistics.Win.ValueListItem>().First(i => i.DisplayText == name);
+            Until(() => control.CurrentMasterProject?.Name == name);
+        }
+
+        private WorkOrderRecord Order(string name)
+        {
+            lock (cloud.Server.Sync) return cloud.Server.WorkOrders.First(w => w.Name == name);
+        }
+
+        private void OnMessage(object sender, SpreadMessageEventArgs e) => messages.Add(e);
+
+        /// <summary>Answers each form of the type, once it is ready, while a test's action runs.</summary>
+        private void WhenShown<T>(Func<T, bool> ready, Action<T> answer) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var form in Application.OpenForms.OfType<T>().Where(f => f.Visible && f.DialogResult == DialogResult.None && (ready == null || ready(f))).ToList())
+                {
+                    answer(form);
+                }
+            };
+            timer.Start();
+            timers.Add(timer);
+        }
+
+        private static UltraComboEditor Combo(ProjectListEnterprise control) => Control<UltraComboEditor>(control, "masterProjectComboBox");
+
+        private static UltraExplorerBar Bar(ProjectListEnterprise control) => Control<UltraExplorerBar>(control, "tlbrProjectGroups");
+
+        private static IEnumerable<string> Names(UltraExplorerBarGroup group) => group.Items.Select(i => ((WorkOrderInfo)i.Tag).Name).ToList();
+
+        private static UltraExplorerBarItem Item(ProjectListEnterprise control, string name) =>
+            Bar(control).Groups.SelectMany(g => g.Items).First(i => ((WorkOrderInfo)i.Tag).Name == name);
+
+        private static WorkOrderInfo Click(ProjectListEnterprise control, string name)
+        {
+            var item = Item(control, name);
+            Call(control, "WorkOrderSelected", Bar(control), new ItemEventArgs(item));
+            return (WorkOrderInfo)item.Tag;
+        }
+
+        private static List<MenuItem> MenuOf(ProjectListEnterprise control, string name)
+        {
+            var args = new CancelableContextMenuInitializingEventArgs(Item(control, name), ClickArea.Item, new ContextMenu());
+            Call(control, "TlbrProjectGroups_ContextMenuInitializing", Bar(control), args);
+            return args.ContextMenu.MenuItems.Cast<MenuItem>().ToList();
+        }
+
+        private static WorkOrderInfo Menu(ProjectListEnterprise control, string name, string entry)
+        {
+            var order = (WorkOrderInfo)Item(control, name).Tag;
+            MenuOf(control, name).First(m => m.Text == entry).PerformClick();
+            return order;
+        }
+
+        private static void Call(object target, string method, object sender, object args) =>
+            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new[] { sender, args });
+
+        private static T Control<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
+
+        private static string Label(Control parent, string name) => parent.Controls.Find(name, true).Single().Text;
+
+        /// <summary>Runs the message loop until the condition holds (at most 20 s).</summary>
+        private static void Until(Func<bool> condition)
+        {
+            var end = DateTime.Now.AddSeconds(20);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "Timed out");
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+    }
+}
