@@ -36,7 +36,7 @@ namespace Tests
         private readonly List<Form> hosts = new List<Form>();
         private readonly List<Timer> timers = new List<Timer>();
         private readonly List<SpreadMessageEventArgs> messages = new List<SpreadMessageEventArgs>();
-        private readonly ProjectListEnterprise list;
+        private ProjectListEnterprise shownList;
 
         public EnterpriseWorkOrderTests(CloudFixture cloud)
         {
@@ -45,8 +45,20 @@ namespace Tests
             VXMessageBox.DefaultAnswer = null;
             Assert.True(new WebAccountService().Login("operator@demo-pipes.test", "secret", false));
             Messaging.MessageSpread += OnMessage;
-            list = OpenList();
-            SelectMasterProject(list, "North District Sewers");
+        }
+
+        /// <summary>The list with North District Sewers chosen, made on the test's own thread (the constructor may run on another).</summary>
+        private ProjectListEnterprise List
+        {
+            get
+            {
+                if (shownList == null)
+                {
+                    shownList = OpenList();
+                    SelectMasterProject(shownList, "North District Sewers");
+                }
+                return shownList;
+            }
         }
 
         public void Dispose()
@@ -59,132 +71,150 @@ namespace Tests
         [Fact]
         public void ListShowsMasterProjectsAndWorkOrdersByGroupAndFilters()
         {
-            Assert.Equal(new[] { "Harbour Road", "North District Sewers" }, Combo(list).Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText));
-            Assert.Contains("Mill Lane manholes", Names(list.ToDoGroup));
-            Assert.Contains("Church Road", Names(list.InProgressGroup));
-            Assert.Equal(new[] { "Station Square" }, Names(list.SubmittedGroup));
-            Assert.DoesNotContain("Park Avenue", list.ToDoGroup.Items.Concat(list.InProgressGroup.Items).Concat(list.SubmittedGroup.Items).Select(i => i.Text));
+            OnMessageLoop(() =>
+            {
+                Assert.Equal(new[] { "Harbour Road", "North District Sewers" }, Combo(List).Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText));
+                Assert.Contains("Mill Lane manholes", Names(List.ToDoGroup));
+                Assert.Contains("Church Road", Names(List.InProgressGroup));
+                Assert.Equal(new[] { "Station Square" }, Names(List.SubmittedGroup));
+                Assert.DoesNotContain("Park Avenue", List.ToDoGroup.Items.Concat(List.InProgressGroup.Items).Concat(List.SubmittedGroup.Items).Select(i => i.Text));
 
-            Assert.Equal("North District Sewers", OpenList().CurrentMasterProject.Name);
+                Assert.Equal("North District Sewers", OpenList().CurrentMasterProject.Name);
 
-            var combo = Combo(list);
-            combo.SelectedItem = null;
-            combo.Text = "HARB";
-            Assert.Equal(new[] { "Harbour Road" }, combo.Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText));
+                var combo = Combo(List);
+                combo.SelectedItem = null;
+                combo.Text = "HARB";
+                Assert.Equal(new[] { "Harbour Road" }, combo.Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText));
+            });
         }
 
         [Fact]
         public void ToDoOrderShowsWhatIsLeftAndOkTakesItDownloadsAndOpensIt()
         {
-            var shown = new List<string>();
-            WhenShown<ToDoActionWorkOrderForm>(f => Label(f, "lblNodeValue") != "loading...", f =>
+            OnMessageLoop(() =>
             {
-                shown.Add(Label(f, "lblSecValue") + "/" + Label(f, "lblNodeValue"));
-                f.DialogResult = shown.Count == 1 ? DialogResult.Cancel : DialogResult.OK;
-            });
-            Click(list, "Mill Lane manholes");
-            Assert.Equal("ToDo", Order("Mill Lane manholes").Status);
+                var shown = new List<string>();
+                WhenShown<ToDoActionWorkOrderForm>(f => Label(f, "lblNodeValue") != "loading...", f =>
+                {
+                    shown.Add(Label(f, "lblSecValue") + "/" + Label(f, "lblNodeValue"));
+                    f.DialogResult = shown.Count == 1 ? DialogResult.Cancel : DialogResult.OK;
+                });
+                Click(List, "Mill Lane manholes");
+                Assert.Equal("ToDo", Order("Mill Lane manholes").Status);
 
-            var order = Click(list, "Main Street pipes");
-            Assert.Equal(new[] { "7/8", "7/8" }, shown);
-            Until(() => messages.Any(m => m.Message == Messages.EditProject && (Guid)m.Args[0] == order.ProjectId));
-            Assert.True(VXProjectHelper.IsProjectAvailable(order.ProjectId));
-            var record = Order("Main Street pipes");
-            Assert.Equal("InProgress", record.Status);
-            Assert.Equal(Server.EnterpriseId(3), record.AssignedUserId);
-            Until(() => Order("Main Street pipes").TruckName == EnterpriseAliasUpdateManager.TruckName);
-            Until(() => list.InProgressGroup.Items.Any(i => i.Text == "[On local VX] Main Street pipes"));
+                var order = Click(List, "Main Street pipes");
+                Assert.Equal(new[] { "7/8", "7/8" }, shown);
+                Until(() => messages.Any(m => m.Message == Messages.EditProject && (Guid)m.Args[0] == order.ProjectId));
+                Assert.True(VXProjectHelper.IsProjectAvailable(order.ProjectId));
+                var record = Order("Main Street pipes");
+                Assert.Equal("InProgress", record.Status);
+                Assert.Equal(Server.EnterpriseId(3), record.AssignedUserId);
+                Until(() => Order("Main Street pipes").TruckName == EnterpriseAliasUpdateManager.TruckName);
+                Until(() => List.InProgressGroup.Items.Any(i => i.Text == "[On local VX] Main Street pipes"));
+            });
         }
 
         [Fact]
         public void OrderHeldByAnotherPcShowsItsEventLogAndSubmittedOneOpensAfterItsQuestion()
         {
-            var logRows = -1;
-            WhenShown<DownloadingNotAllowedForm>(f => Control<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "gridLogList").DataSource is List<WorkOrderEventLogModel>, f =>
+            OnMessageLoop(() =>
             {
-                logRows = ((List<WorkOrderEventLogModel>)Control<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "gridLogList").DataSource).Count;
-                f.DialogResult = DialogResult.OK;
-            });
-            Click(list, "Church Road");
-            Assert.Equal(2, logRows);
-            Assert.Equal("TRUCK-07", Order("Church Road").TruckName);
+                var logRows = -1;
+                WhenShown<DownloadingNotAllowedForm>(f => Control<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "gridLogList").DataSource is List<WorkOrderEventLogModel>, f =>
+                {
+                    logRows = ((List<WorkOrderEventLogModel>)Control<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "gridLogList").DataSource).Count;
+                    f.DialogResult = DialogResult.OK;
+                });
+                Click(List, "Church Road");
+                Assert.Equal(2, logRows);
+                Assert.Equal("TRUCK-07", Order("Church Road").TruckName);
 
-            lock (cloud.Server.Sync) Order("Station Square").TruckName = EnterpriseAliasUpdateManager.TruckName;
-            VXMessageBox.Answers.Enqueue(DialogResult.Yes);
-            var order = Click(list, "Station Square");
-            Until(() => messages.Any(m => m.Message == Messages.EditProject && (Guid)m.Args[0] == order.ProjectId));
-            Assert.Equal("Submitted", Order("Station Square").Status);
+                lock (cloud.Server.Sync) Order("Station Square").TruckName = EnterpriseAliasUpdateManager.TruckName;
+                VXMessageBox.Answers.Enqueue(DialogResult.Yes);
+                var order = Click(List, "Station Square");
+                Until(() => messages.Any(m => m.Message == Messages.EditProject && (Guid)m.Args[0] == order.ProjectId));
+                Assert.Equal("Submitted", Order("Station Square").Status);
+            });
         }
 
         [Fact]
         public void MenuMovesToInProgressAndSubmittedAndResetsToToDo()
         {
-            SelectMasterProject(list, "Harbour Road");
-            WhenShown<ToDoActionWorkOrderForm>(null, f => f.DialogResult = DialogResult.OK);
-            WhenShown<ResetWorkOrderForm>(null, f => f.DialogResult = DialogResult.OK);
+            OnMessageLoop(() =>
+            {
+                SelectMasterProject(List, "Harbour Road");
+                WhenShown<ToDoActionWorkOrderForm>(null, f => f.DialogResult = DialogResult.OK);
+                WhenShown<ResetWorkOrderForm>(null, f => f.DialogResult = DialogResult.OK);
 
-            var order = Menu(list, "Quay section A", "Move to In Progress");
-            Until(() => Order("Quay section A").TruckName != null && list.InProgressGroup.Items.Any(i => i.Text == "[On local VX] Quay section A"));
-            Assert.Equal("InProgress", Order("Quay section A").Status);
+                var order = Menu(List, "Quay section A", "Move to In Progress");
+                Until(() => Order("Quay section A").TruckName != null && List.InProgressGroup.Items.Any(i => i.Text == "[On local VX] Quay section A"));
+                Assert.Equal("InProgress", Order("Quay section A").Status);
 
-            Menu(list, "Quay section A", "Move to Submitted");
-            Assert.Equal("Submitted", Order("Quay section A").Status);
-            Assert.Equal("ManualUpload", Order("Quay section A").UploadType);
-            Assert.Contains("Quay section A", Names(list.SubmittedGroup));
+                Menu(List, "Quay section A", "Move to Submitted");
+                Assert.Equal("Submitted", Order("Quay section A").Status);
+                Assert.Equal("ManualUpload", Order("Quay section A").UploadType);
+                Assert.Contains("Quay section A", Names(List.SubmittedGroup));
 
-            lock (cloud.Server.Sync) Order("Quay section B").TruckName = EnterpriseAliasUpdateManager.TruckName;
-            var reset = Click(list, "Quay section B");
-            Until(() => VXProjectHelper.IsProjectAvailable(reset.ProjectId) && messages.Any(m => m.Message == Messages.EditProject));
-            var folder = VXProjectHelper.ProjectDirectoryPath(reset.ProjectId);
-            Until(() => list.InProgressGroup.Items.Any(i => i.Text == "[On local VX] Quay section B"));
-            Menu(list, "Quay section B", "Reset to To Do");
-            Assert.Equal("ToDo", Order("Quay section B").Status);
-            Assert.Null(Order("Quay section B").TruckName);
-            Assert.False(Directory.Exists(folder));
-            Assert.False(TORLATIXCommon.Application.Environment.SystemDatabase.FindProjectDirByPK(reset.ProjectId).Found);
-            Assert.Contains(messages, m => m.Message == Messages.ClosingEditingProject);
+                lock (cloud.Server.Sync) Order("Quay section B").TruckName = EnterpriseAliasUpdateManager.TruckName;
+                var reset = Click(List, "Quay section B");
+                Until(() => VXProjectHelper.IsProjectAvailable(reset.ProjectId) && messages.Any(m => m.Message == Messages.EditProject));
+                var folder = VXProjectHelper.ProjectDirectoryPath(reset.ProjectId);
+                Until(() => List.InProgressGroup.Items.Any(i => i.Text == "[On local VX] Quay section B"));
+                Menu(List, "Quay section B", "Reset to To Do");
+                Assert.Equal("ToDo", Order("Quay section B").Status);
+                Assert.Null(Order("Quay section B").TruckName);
+                Assert.False(Directory.Exists(folder));
+                Assert.False(TORLATIXCommon.Application.Environment.SystemDatabase.FindProjectDirByPK(reset.ProjectId).Found);
+                Assert.Contains(messages, m => m.Message == Messages.ClosingEditingProject);
+            });
         }
 
         [Fact]
         public void DetailsListTheServersReviewOrTheLocalProjectsSectionsAndNodes()
         {
-            var rows = new List<string>();
-            WhenShown<ProjectDetailsForm>(null, f =>
+            OnMessageLoop(() =>
             {
-                rows.Add(Control<DataGridView>(f, "sectionGrid").Rows.Count + "/" + Control<DataGridView>(f, "nodeGrid").Rows.Count + " " + Label(f, "lblCreationDateValue"));
-                f.DialogResult = DialogResult.Cancel;
-            });
-            Menu(list, "Mill Lane manholes", "Project details");
-            Assert.Equal($"3/3 {new DateTime(2026, 3, 3, 8, 0, 0)}", rows.Single());
+                var rows = new List<string>();
+                WhenShown<ProjectDetailsForm>(null, f =>
+                {
+                    rows.Add(Control<DataGridView>(f, "sectionGrid").Rows.Count + "/" + Control<DataGridView>(f, "nodeGrid").Rows.Count + " " + Label(f, "lblCreationDateValue"));
+                    f.DialogResult = DialogResult.Cancel;
+                });
+                Menu(List, "Mill Lane manholes", "Project details");
+                Assert.Equal($"3/3 {new DateTime(2026, 3, 3, 8, 0, 0)}", rows.Single());
 
-            var order = EnterpriseUserProjectRepository.Execute(ctx => ctx.WorkOrders.First(w => w.Name == "Park Avenue"));
-            var folder = Path.Combine(cloud.Root, "park");
-            var dir = TORLATIXCommon.Application.Environment.SystemDatabase.Add(order.ProjectId, order.Name, folder, "SQLITE");
-            new UserDatabase(dir.GetConnection()).ExecuteAction(ctx =>
-            {
-                ctx.SECTION.Add(new SECTION { OBJ_Key = "S1", Inspections = { new INSPECTION { INS_StartDate = new DateTime(2025, 5, 1) } } });
-                ctx.SaveAndSendMessages();
+                var order = EnterpriseUserProjectRepository.Execute(ctx => ctx.WorkOrders.First(w => w.Name == "Park Avenue"));
+                var folder = Path.Combine(cloud.Root, "park");
+                var dir = TORLATIXCommon.Application.Environment.SystemDatabase.Add(order.ProjectId, order.Name, folder, "SQLITE");
+                new UserDatabase(dir.GetConnection()).ExecuteAction(ctx =>
+                {
+                    ctx.SECTION.Add(new SECTION { OBJ_Key = "S1", Inspections = { new INSPECTION { INS_StartDate = new DateTime(2025, 5, 1) } } });
+                    ctx.SaveAndSendMessages();
+                });
+                using (var form = new ProjectDetailsForm(order))
+                {
+                    form.Show();
+                    Assert.Equal(1, Control<DataGridView>(form, "sectionGrid").Rows.Count);
+                    Assert.Equal(new DateTime(2025, 5, 1).ToString(), Control<DataGridView>(form, "sectionGrid").Rows[0].Cells[1].Value);
+                }
             });
-            using (var form = new ProjectDetailsForm(order))
-            {
-                form.Show();
-                Assert.Equal(1, Control<DataGridView>(form, "sectionGrid").Rows.Count);
-                Assert.Equal(new DateTime(2025, 5, 1).ToString(), Control<DataGridView>(form, "sectionGrid").Rows[0].Cells[1].Value);
-            }
         }
 
         [Fact]
         public void LogOutButtonAsksThenSignsOutAndClearsTheList()
         {
-            VXMessageBox.Answers.Enqueue(DialogResult.Cancel);
-            Call(list, "ProjectListEnterpriseLogOut_Click", null, null);
-            Assert.True(WebConnector.Instance.IsLogged);
+            OnMessageLoop(() =>
+            {
+                VXMessageBox.Answers.Enqueue(DialogResult.Cancel);
+                Call(List, "ProjectListEnterpriseLogOut_Click", null, null);
+                Assert.True(WebConnector.Instance.IsLogged);
 
-            VXMessageBox.Answers.Enqueue(DialogResult.OK);
-            Call(list, "ProjectListEnterpriseLogOut_Click", null, null);
-            Assert.False(WebConnector.Instance.IsLogged);
-            Assert.Empty(Combo(list).Items.Cast<object>());
-            Assert.Empty(list.ToDoGroup.Items);
+                VXMessageBox.Answers.Enqueue(DialogResult.OK);
+                Call(List, "ProjectListEnterpriseLogOut_Click", null, null);
+                Assert.False(WebConnector.Instance.IsLogged);
+                Assert.Empty(Combo(List).Items.Cast<object>());
+                Assert.Empty(List.ToDoGroup.Items);
+            });
         }
 
         [Theory]
@@ -195,24 +225,30 @@ namespace Tests
         [InlineData("SubmittedGroup", "InProgressGroup", false)]
         public void DropsFollowTheGroupRules(string source, string target, bool allowed)
         {
-            Assert.Equal(allowed, ProjectListEnterpriseService.CanDropToGroup(source, target));
-            var item = list.ToDoGroup.Items.Concat(list.InProgressGroup.Items).Concat(list.SubmittedGroup.Items).First(i => i.Group.Key == source);
-            var args = new ItemDragOverEventArgs(item, Bar(list).Groups[target]);
-            Call(list, "AllowItemDrop", null, args);
-            Assert.Equal(allowed, args.AllowDrop);
+            OnMessageLoop(() =>
+            {
+                Assert.Equal(allowed, ProjectListEnterpriseService.CanDropToGroup(source, target));
+                var item = List.ToDoGroup.Items.Concat(List.InProgressGroup.Items).Concat(List.SubmittedGroup.Items).First(i => i.Group.Key == source);
+                var args = new ItemDragOverEventArgs(item, Bar(List).Groups[target]);
+                Call(List, "AllowItemDrop", null, args);
+                Assert.Equal(allowed, args.AllowDrop);
+            });
         }
 
         [Fact]
         public void EachGroupEnablesItsMenuEntries()
         {
-            string Entries(string name)
+            OnMessageLoop(() =>
             {
-                var menu = MenuOf(list, name);
-                return string.Join(",", menu.Where(m => m.Enabled && m.Visible).Select(m => m.Text));
-            }
-            Assert.Equal("Move to In Progress,Project details", Entries("Mill Lane manholes"));
-            Assert.Equal("Project details", Entries("Church Road"));
-            Assert.Equal("Project details,Upload media", Entries("Station Square"));
+                string Entries(string name)
+                {
+                    var menu = MenuOf(List, name);
+                    return string.Join(",", menu.Where(m => m.Enabled && m.Visible).Select(m => m.Text));
+                }
+                Assert.Equal("Move to In Progress,Project details", Entries("Mill Lane manholes"));
+                Assert.Equal("Project details", Entries("Church Road"));
+                Assert.Equal("Project details,Upload media", Entries("Station Square"));
+            });
         }
 
         [Fact]
@@ -325,6 +361,32 @@ namespace Tests
         private static T Control<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
 
         private static string Label(Control parent, string name) => parent.Controls.Find(name, true).Single().Text;
+
+        /// <summary>Runs the test inside a window's message loop, as the host runs the list.</summary>
+        private static void OnMessageLoop(Action body)
+        {
+            Exception error = null;
+            using (var loop = new Form { ShowInTaskbar = false, Opacity = 0 })
+            {
+                loop.Shown += (s, e) =>
+                {
+                    try
+                    {
+                        body();
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                    }
+                    loop.Close();
+                };
+                Application.Run(loop);
+            }
+            if (error != null)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+            }
+        }
 
         /// <summary>Runs the message loop until the condition holds (at most 20 s).</summary>
         private static void Until(Func<bool> condition)

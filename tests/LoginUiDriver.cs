@@ -31,6 +31,10 @@ namespace Tests
                 {
                     error = ExceptionDispatchInfo.Capture(e);
                 }
+                finally
+                {
+                    WindowsFormsSynchronizationContext.AutoInstall = true;
+                }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();

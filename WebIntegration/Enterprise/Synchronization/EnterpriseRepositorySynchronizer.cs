@@ -20,8 +20,9 @@ namespace TORLATIX.ValvaRia.WebIntegration.Enterprise.Synchronization
 
         private readonly Timer timer;
         private readonly object running = new object();
+        private SynchronizationContext context;
 
-        /// <summary>Raised on the worker thread after each synchronisation.</summary>
+        /// <summary>Raised after each synchronisation: on the window thread that forced it, else on the worker thread.</summary>
         public event Action Synchronized;
 
         private EnterpriseRepositorySynchronizer()
@@ -30,7 +31,11 @@ namespace TORLATIX.ValvaRia.WebIntegration.Enterprise.Synchronization
         }
 
         /// <summary>Synchronises at once, and then periodically again.</summary>
-        public void ForceSynchronization() => timer.Change(TimeSpan.Zero, Period);
+        public void ForceSynchronization()
+        {
+            context = SynchronizationContext.Current as System.Windows.Forms.WindowsFormsSynchronizationContext;
+            timer.Change(TimeSpan.Zero, Period);
+        }
 
         public void Stop() => timer.Change(Timeout.Infinite, Timeout.Infinite);
 
@@ -68,7 +73,14 @@ namespace TORLATIX.ValvaRia.WebIntegration.Enterprise.Synchronization
                     ctx.SaveChanges();
                 });
             }
-            Synchronized?.Invoke();
+            if (context == null)
+            {
+                Synchronized?.Invoke();
+            }
+            else
+            {
+                context.Post(_ => Synchronized?.Invoke(), null);
+            }
         }
     }
 }
