@@ -24,7 +24,11 @@ namespace Tests
             VXMessageBox.DefaultAnswer = DialogResult.OK;
         }
 
-        public void Dispose() => WebConnector.Instance.LogOut();
+        public void Dispose()
+        {
+            VXMessageBox.DefaultAnswer = null;
+            WebConnector.Instance.LogOut();
+        }
 
         [Fact]
         public void SignInFromTheSettingsWindowShowsUserLicenceAndTabs()

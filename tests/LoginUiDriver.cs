@@ -18,6 +18,8 @@ namespace Tests
         /// </summary>
         public static void Run(Action body)
         {
+            // Mono binds that context to the thread that first touches its class: keep it the test runner's.
+            WindowsFormsSynchronizationContext.AutoInstall = true;
             ExceptionDispatchInfo error = null;
             var thread = new Thread(() =>
             {
