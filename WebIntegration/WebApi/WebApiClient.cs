@@ -4,6 +4,7 @@ using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Text;
+using System.Threading.Tasks;
 using Newtonsoft.Json;
 
 namespace TORLATIX.ValvaRia.WebIntegration.WebApi
@@ -51,16 +52,17 @@ namespace TORLATIX.ValvaRia.WebIntegration.WebApi
             {
                 request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
             }
+            // Off the caller's synchronization context: a UI thread that waits here must not be asked to finish the call.
             HttpResponseMessage response;
             try
             {
-                response = Http.SendAsync(request).GetAwaiter().GetResult();
+                response = Task.Run(() => Http.SendAsync(request)).GetAwaiter().GetResult();
             }
-            catch (Exception e) when (e is HttpRequestException || e is System.Threading.Tasks.TaskCanceledException || e is IOException || e is WebException)
+            catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException || e is IOException || e is WebException)
             {
                 throw new WebApiException(0, e.Message);
             }
-            var bytes = response.Content.ReadAsByteArrayAsync().GetAwaiter().GetResult();
+            var bytes = Task.Run(() => response.Content.ReadAsByteArrayAsync()).GetAwaiter().GetResult();
             if (!response.IsSuccessStatusCode)
             {
                 string message = response.ReasonPhrase;
