@@ -85,7 +85,7 @@ namespace Tests
                 var statuses = new System.Collections.Generic.List<UploadStatus>();
                 row.PropertyChanged += (s, e) => { if (e.PropertyName == "UploadStatus") statuses.Add(row.UploadStatus); };
                 Press(overview, grid, row.ProjectName, "UploadProject");
-                Assert.True(Until(() => row.UploadStatus == UploadStatus.UPLOADED));
+                Assert.True(Until(() => row.UploadStatus == UploadStatus.UPLOADED && statuses.Count == 3));
                 Assert.Equal(new[] { UploadStatus.QUEUED, UploadStatus.UPLOADING, UploadStatus.UPLOADED }, statuses.ToArray());
                 Assert.True(Until(() => Names(grid, overview, "Both").Contains(row.ProjectName)));
                 Assert.Equal(new[] { UploadStatus.NONE, UploadStatus.NONE }, new[] { "Bad: " + tag, stored.ProjectName }.Select(n => Row(grid, n).UploadStatus).ToArray());
