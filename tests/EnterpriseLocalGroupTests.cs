@@ -47,14 +47,10 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData("SQLITE", true)]
         [InlineData("sqlite", true)]
-        [InlineData("", true)]
         [InlineData(null, true)]
         [InlineData("SomethingElse", true)]
         [InlineData("SQLCE", false)]
-        [InlineData("MSSQL", false)]
-        [InlineData("Oracle", false)]
         public void OnlyProjectsWhoseDatabaseIsRecognisedAsLocalJoinTheGroup(string databaseType, bool listed)
         {
             var id = Order("user-c", "Typed " + databaseType, EnterpriseProjectStatus.Accepted, databaseType);

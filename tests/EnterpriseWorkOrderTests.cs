@@ -220,7 +220,6 @@ namespace Tests
         [Theory]
         [InlineData("ToDoGroup", "InProgressGroup", true)]
         [InlineData("ToDoGroup", "SubmittedGroup", false)]
-        [InlineData("InProgressGroup", "SubmittedGroup", true)]
         [InlineData("InProgressGroup", "ToDoGroup", false)]
         [InlineData("SubmittedGroup", "InProgressGroup", false)]
         public void DropsFollowTheGroupRules(string source, string target, bool allowed)

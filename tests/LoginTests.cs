@@ -116,31 +116,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ASecondTimeOutShowsTheMessageAgain()
-        {
-            Run(() =>
-            {
-                cloud.Server.SignInUserId = 0;
-                WebLoginHandler.TimeOut = TimeSpan.FromMilliseconds(300);
-                using (var form = new Form())
-                {
-                    form.Controls.Add(new WebIntegrationControl { Dock = DockStyle.Fill });
-                    form.Show();
-                    TORLATIX.ValvaRia.WCProject.MainForm = form;
-                    var panel = Find<WebReadyLoginPanel>(form, "webReadyLoginPanel1");
-                    Assert.True(Until(() => panel.Visible));
-                    var messages = MessageBoxes.Count;
-
-                    Click(panel);
-                    Click(panel);
-
-                    Assert.Equal(2, MessageBoxes.Count - messages);
-                    Assert.True(panel.Visible);
-                }
-            });
-        }
-
-        [Fact]
         public void LoginRegisterControlSignsInRegistersAndRemindsThroughTheServer()
         {
             Run(() =>

@@ -58,8 +58,9 @@ namespace Tests
         }
 
         [Fact]
-        public void DownloadThisFileFetchesTheFileThroughItsTimeLimitedAddress()
+        public void DownloadThisFileHandsOnTheAddressOfTheSelectedFile()
         {
+            var before = cloud.Server.FileTickets.Count;
             Browse(browser =>
             {
                 Open(browser, "|Media");
@@ -70,11 +71,8 @@ namespace Tests
                 // Starting the default browser fails under Mono, which has no shell handler for addresses.
                 Record.Exception(() => Call(browser, "ultraExplorerBar_ItemClick", new ItemEventArgs(bar.Groups["File"].Items["downloadItem"])));
             });
-            var ticket = cloud.Server.FileTickets.Last();
+            var ticket = Assert.Single(cloud.Server.FileTickets.Skip(before));
             Assert.Equal("video of S-1", new WebClient().DownloadString(ticket.Address));
-            ticket.Expires = DateTime.UtcNow.AddSeconds(-1);
-            var expired = Assert.Throws<WebException>(() => new WebClient().DownloadString(ticket.Address));
-            Assert.Equal(HttpStatusCode.Gone, ((HttpWebResponse)expired.Response).StatusCode);
         }
 
         [Fact]

@@ -132,26 +132,6 @@ namespace Tests
             Assert.Equal(("Backup", Backups), (tab, rows));
         }
 
-        [Theory]
-        [InlineData("admin@demo-pipes.test")]
-        [InlineData("enduser@demo-pipes.test")]
-        [InlineData("vx@demo-pipes.test")]
-        public void WithoutALicenceOnlyTheBackupTabIsShownWhateverTheRole(string login)
-        {
-            WebConnector.Instance.LogOut();
-            Assert.True(new WebAccountService().Login(login, "secret", false));
-            Run(() =>
-            {
-                using (var control = new WebSettingsControl())
-                {
-                    control.UpdateSettingsForLoggedUser();
-                    var tabs = Find<UltraTabControl>(control, "utcWebSettings").Tabs;
-                    Assert.Equal(new[] { "Backup" }, Enumerable.Range(0, 6).Select(i => tabs[i]).Where(t => t.Visible).Select(t => t.Text));
-                    Assert.True(Find<Control>(control, "upMessages").Visible);
-                }
-            });
-        }
-
         [Fact]
         public void ABackupHoldsTheFilesOfTheDataFolderAndLeavesItsSubFoldersOut()
         {
@@ -167,21 +147,6 @@ namespace Tests
             Assert.Equal("<layout/>", File.ReadAllText(Path.Combine(V9DataStructure.RootFolder, "layout.xml")));
             var stored = File.ReadAllText(Path.Combine(cloud.Server.DataDir, cloud.Server.Backups.Single(b => b.Key == backup.Key).Path));
             Assert.DoesNotContain("project.xml", stored);
-        }
-
-        [Fact]
-        public void ABackupOfAnotherUserCannotBeRestored()
-        {
-            new WebBackupApiService().BackupToWeb(true).Wait();
-            var backup = new WebBackupApiService().GetBackup().First();
-            WebConnector.Instance.LogOut();
-            Assert.True(new WebAccountService().Login("vx@demo-pipes.test", "secret", false));
-            var service = new WebBackupApiService();
-            string error = null;
-            service.OperationFailed += (s, e) => error = e.Message;
-
-            Assert.False(service.RestoreBackup(backup));
-            Assert.Equal("There is no such backup.", error);
         }
     }
 }

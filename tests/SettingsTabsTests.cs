@@ -256,7 +256,7 @@ namespace Tests
                 var bar = Find<UltraProgressBar>(control, "upbUsedSpace");
                 Assert.Equal((100, Color.Red), (bar.Value, bar.FillAppearance.BackColor));
                 var cards = Find<Control>(control, "uplUpgradePanel").Controls.Find("lblLicenseName", true).Select(l => l.Text);
-                Assert.Equal(new[] { "Basic", "Professional", "Enterprise" }, cards);
+                Assert.Equal(new WebLicenseApiService().GetLicenses().Select(l => l.Name), cards);
                 var buttons = control.Controls.Find("btnUpgrade", true);
                 Assert.All(buttons, b => Assert.Equal(("Upgrade", true), (b.Text, b.Enabled)));
             }));

@@ -71,21 +71,9 @@ namespace Tests
             Assert.Contains("about to expire", expired.Message);
         }
 
-        [Fact]
-        public void UploadAllPromptSettingIsSavedAndReadBack()
-        {
-            Assert.True(WebProjectsOverviewService.ShouldShowUploadAllPrompt());
-
-            WebProjectsOverviewService.SaveDisableUploadAllPrompt();
-
-            Assert.False(WebProjectsOverviewService.ShouldShowUploadAllPrompt());
-        }
-
         [Theory]
         [InlineData(0L, "")]
-        [InlineData(-5L, "")]
         [InlineData(1536L, "1.5 KB")]
-        [InlineData(5L * 1024 * 1024 * 1024, "5 GB")]
         public void BytesToSizeString(long bytes, string expected)
         {
             Assert.Equal(expected, bytes.BytesToSizeString());

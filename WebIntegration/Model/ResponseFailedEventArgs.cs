@@ -10,12 +10,9 @@ namespace TORLATIX.ValvaRia.WebIntegration.Model
         /// <summary>The message in the user's language; the service's messages are already translated.</summary>
         public string TranslatedErrorMessage => Message;
 
-        public int StatusCode { get; }
-
-        public ResponseFailedEventArgs(string message, int statusCode = 0)
+        public ResponseFailedEventArgs(string message)
         {
             Message = message;
-            StatusCode = statusCode;
         }
     }
 }

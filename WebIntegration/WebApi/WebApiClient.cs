@@ -60,7 +60,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.WebApi
             }
             catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException || e is IOException || e is WebException)
             {
-                throw new WebApiException(0, e.Message);
+                throw new WebApiException(e.Message);
             }
             var bytes = Task.Run(() => response.Content.ReadAsByteArrayAsync()).GetAwaiter().GetResult();
             if (!response.IsSuccessStatusCode)
@@ -73,7 +73,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.WebApi
                 catch (JsonException)
                 {
                 }
-                throw new WebApiException((int)response.StatusCode, message);
+                throw new WebApiException(message);
             }
             return bytes;
         }
@@ -83,11 +83,8 @@ namespace TORLATIX.ValvaRia.WebIntegration.WebApi
     /// <summary>A call to the cloud service that failed, with the server's message.</summary>
     public class WebApiException : Exception
     {
-        public int StatusCode { get; }
-
-        public WebApiException(int statusCode, string message) : base(message)
+        public WebApiException(string message) : base(message)
         {
-            StatusCode = statusCode;
         }
     }
 }

@@ -19,7 +19,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.WebApi
             }
             catch (WebApiException e)
             {
-                OperationFailed?.Invoke(this, new ResponseFailedEventArgs(e.Message, e.StatusCode));
+                OperationFailed?.Invoke(this, new ResponseFailedEventArgs(e.Message));
                 return default;
             }
         }

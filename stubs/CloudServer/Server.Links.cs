@@ -21,7 +21,7 @@ namespace CloudServer
         public List<FileTicketRecord> FileTickets { get; } = new List<FileTicketRecord>();
 
         /// <summary>How long a file's download address works.</summary>
-        public TimeSpan FileUrlLifetime { get; set; } = TimeSpan.FromMinutes(15);
+        public TimeSpan FileUrlLifetime { get; } = TimeSpan.FromMinutes(15);
 
         /// <summary>Adds an event to a project's history (type: a WebProjectLogType name); user null for a visitor of a link.</summary>
         public void AddHistory(ProjectRecord project, UserRecord user, string type, string text, string data = null) =>

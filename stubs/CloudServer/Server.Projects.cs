@@ -39,7 +39,6 @@ namespace CloudServer
                 project.DatabaseType = sent.DatabaseType;
                 project.CreatedDate = sent.CreatedDate;
                 project.UploadingLastModifiedDate = sent.LastModifiedDate;
-                project.UploadedBy = user.Id;
                 if (Directory.Exists(project.Staging)) Directory.Delete(project.Staging, true);
                 Directory.CreateDirectory(project.Staging);
                 return project;
@@ -122,7 +121,6 @@ namespace CloudServer
         /// <summary>When the uploaded copy was last changed on the desktop.</summary>
         public DateTime? LastModifiedDate;
         public long Size;
-        public int UploadedBy;
         [JsonIgnore] public bool Complete;
         [JsonIgnore] public DateTime? UploadingLastModifiedDate;
         [JsonIgnore] public string Folder;

@@ -18,17 +18,6 @@ namespace CloudServer
 
         private static readonly string[] LogoExtensions = { ".gif", ".jpg", ".jpeg", ".png" };
 
-        /// <summary>Completes an invited user's registration, as the service's registration page does.</summary>
-        public void CompleteRegistration(string email, string password)
-        {
-            lock (Sync)
-            {
-                var user = Users.First(u => u.Email == email);
-                user.Password = password;
-                user.Registered = true;
-            }
-        }
-
         private void MapSettings()
         {
             Map("GET", "api/users", req =>

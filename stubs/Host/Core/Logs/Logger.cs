@@ -1,6 +1,5 @@
-// Stand-in for the host's logging: writes lines to the console, or to the file that LogFile names.
+// Stand-in for the host's logging: writes lines to the console.
 using System;
-using System.IO;
 
 namespace TORLATIX.Core.Logs
 {
@@ -25,9 +24,6 @@ namespace TORLATIX.Core.Logs
 
     public static class Logger
     {
-        /// <summary>The file that log lines go to; null writes them to the console.</summary>
-        public static string LogFile { get; set; }
-
         public static ILogger Get<T>(VXComponent component) => new TextLogger(typeof(T).Name);
 
         private class TextLogger : ILogger
@@ -48,8 +44,7 @@ namespace TORLATIX.Core.Logs
                 var line = $"{DateTime.Now:HH:mm:ss.fff} {level} {name}: {message}";
                 lock (Sync)
                 {
-                    if (LogFile == null) Console.Error.WriteLine(line);
-                    else File.AppendAllText(LogFile, line + Environment.NewLine);
+                    Console.Error.WriteLine(line);
                 }
             }
         }

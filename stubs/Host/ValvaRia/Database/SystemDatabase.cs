@@ -1,7 +1,6 @@
 // Stand-in for the host's system database: the list of the host's projects (PROJDIR rows) in the plain file
 // projects.xml under the host's data folder; each project is a real folder holding its data file.
 // Beyond what src calls, it offers plain calls for the web managers:
-//   Projects                          the host's projects (each a ProjectDir: Found, Data = the PROJDIR row);
 //   Add(pk, key, folder, dbType)      registers a project folder (e.g. after a download) and saves at once;
 //                                     it creates the folder and its project.xml (one PROJECT row) if missing;
 //   Delete(dir) then Commit(...)      removes a project from the list (Commit saves it; CurrentState.Executed).
@@ -36,8 +35,6 @@ namespace TORLATIX.ValvaRia.Database
         public SystemEntities Entity => new SystemEntities(Snapshot());
 
         public CommitState CurrentState { get; } = new CommitState();
-
-        public IReadOnlyList<ProjectDir> Projects => Snapshot().Select(r => new ProjectDir(r)).ToList();
 
         /// <summary>The rows, read again whenever the host's data folder has changed.</summary>
         private List<PROJDIR> Rows
