@@ -36,8 +36,11 @@ namespace Tests
                     form.Show();
                     var settings = Find<WebSettingsControl>(form, "webSettingsControl");
                     Assert.True(Until(() => settings.Visible));
+                    var logOut = Find<Control>(form, "btnLogOut");
+                    // Inside the window, where the mouse can reach it.
+                    Assert.True(form.ClientRectangle.Contains(form.RectangleToClient(logOut.RectangleToScreen(logOut.ClientRectangle))));
 
-                    Click(Find<Control>(form, "btnLogOut"));
+                    Click(logOut);
 
                     Assert.False(settings.Visible);
                     Assert.True(Find<WebReadyLoginPanel>(form, "webReadyLoginPanel1").Visible);

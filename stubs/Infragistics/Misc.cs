@@ -15,6 +15,15 @@ namespace Infragistics.Win.Misc
         }
 
         public Panel ClientArea { get; }
+
+        // ClientArea takes the panel's size at once, before layout docks it, so that the designer's
+        // anchored children keep the margins they were placed with.
+        protected override void OnSizeChanged(System.EventArgs e)
+        {
+            ClientArea.Size = ClientSize;
+            base.OnSizeChanged(e);
+        }
+
         public ScrollBarVisibility HorizontalScrollProperties { get; } = new ScrollBarVisibility();
 
         public override bool AutoScroll
