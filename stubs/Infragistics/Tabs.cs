@@ -34,8 +34,11 @@ namespace Infragistics.Win.UltraWinTabControl
         }
     }
 
+    /// <summary>A tab page that scrolls when the tab area is smaller than the designer made it.</summary>
     public class UltraTabPageControl : Panel
     {
+        public UltraTabPageControl() { AutoScroll = true; }
+
         public UltraTab Tab { get; internal set; }
     }
 
@@ -146,8 +149,13 @@ namespace Infragistics.Win.UltraWinTabControl
             header.SetBounds(0, 0, Width, header.PreferredSize.Height);
             var area = new System.Drawing.Rectangle(0, header.Height, Width, Math.Max(0, Height - header.Height));
             foreach (Control page in Controls)
+            {
+                // A page first laid out has the designer's size, scaled: it keeps that much room to scroll in.
+                if (page is UltraTabPageControl tabPage && tabPage.AutoScrollMinSize.IsEmpty)
+                    tabPage.AutoScrollMinSize = tabPage.Size;
                 if (page != header)
                     page.Bounds = area;
+            }
             if (SharedControlsPage != null)
                 SharedControlsPage.SendToBack();
         }
