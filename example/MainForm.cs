@@ -23,6 +23,8 @@ namespace Example
         {
             Text = "ValvaRia (example host)";
             ClientSize = new Size(360, 360);
+            // Mono centres a dialog on its owner even where that is off the screen: the screens open over the middle.
+            StartPosition = FormStartPosition.CenterScreen;
             Controls.Add(buttons);
             Controls.Add(status);
             foreach (var screen in GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic)

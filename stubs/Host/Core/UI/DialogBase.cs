@@ -22,6 +22,8 @@ namespace TORLATIX.Core.UI
             Controls.Add(panelContent);
             Controls.Add(panelBottom);
             Controls.Add(title);
+            // Over its owner, so that a window it opens in turn stays on the screen too.
+            StartPosition = FormStartPosition.CenterParent;
             AcceptButton = cmdOk;
             CancelButton = cmdCancel;
         }
