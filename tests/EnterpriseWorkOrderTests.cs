@@ -123,10 +123,19 @@ namespace Tests
                 WhenShown<DownloadingNotAllowedForm>(f => Control<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "gridLogList").DataSource is List<WorkOrderEventLogModel>, f =>
                 {
                     logRows = ((List<WorkOrderEventLogModel>)Control<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "gridLogList").DataSource).Count;
+                    // Under Mono no browser opens, so the address shows in the log.
+                    VXMessageBox.Answers.Enqueue(DialogResult.OK);
+                    var link = Control<LinkLabel>(f, "linkWeb");
+                    typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
                     f.DialogResult = DialogResult.OK;
                 });
-                Click(List, "Church Road");
+                var log = new StringWriter();
+                var stderr = Console.Error;
+                Console.SetError(log);
+                var held = Click(List, "Church Road");
+                Console.SetError(stderr);
                 Assert.Equal(2, logRows);
+                Assert.Contains(WebConnector.Instance._connectorConfig.ValvaRiaWebPath + "enterprise/#/app/inspection-manager/project/" + held.Id, log.ToString());
                 Assert.Equal("TRUCK-07", Order("Church Road").TruckName);
 
                 lock (cloud.Server.Sync) Order("Station Square").TruckName = EnterpriseAliasUpdateManager.TruckName;

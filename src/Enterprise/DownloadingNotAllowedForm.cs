@@ -283,6 +283,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
             this.linkWeb.TabIndex = 8;
             this.linkWeb.TabStop = true;
             this.linkWeb.Text = "view job in enterprise website";
+            this.linkWeb.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkWeb_LinkClicked);
             // 
             // lblFooter
             // 
