@@ -519,6 +519,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
 			this.ugProjects.InitializeRow += new Infragistics.Win.UltraWinGrid.InitializeRowEventHandler(this.ultraGrid1_InitializeRow);
 			this.ugProjects.AfterRowUpdate += new Infragistics.Win.UltraWinGrid.RowEventHandler(this.ultraGrid1_AfterRowUpdate);
 			this.ugProjects.ClickCellButton += new Infragistics.Win.UltraWinGrid.CellEventHandler(this.ultraGrid1_ClickCellButton);
+			this.ugProjects.FilterRow += new Infragistics.Win.UltraWinGrid.FilterRowEventHandler(this.ugProjects_FilterRow);
 			// 
 			// overviewPageModelBindingSource
 			// 

@@ -63,6 +63,13 @@ namespace Tests
                 Assert.Equal(new[] { both.ProjectName }, Names(grid, overview, "Both"));
                 Filter(overview, "nothing " + tag);
                 Assert.Empty(Names(grid, overview, "Both"));
+
+                // Upload All is enabled only while the VX tab has a row that passes the filters.
+                var uploadAll = Find<Control>(overview, "btnUploadAll");
+                Assert.Empty(Names(grid, overview, "VX"));
+                Assert.False(uploadAll.Enabled);
+                Filter(overview, tag);
+                Assert.True(uploadAll.Enabled);
             });
         }
 

@@ -190,4 +190,5 @@ namespace Infragistics.Win.UltraWinGrid
     public delegate void CellEventHandler(object sender, CellEventArgs e);
     public delegate void ClickCellEventHandler(object sender, ClickCellEventArgs e);
     public delegate void InitializeLayoutEventHandler(object sender, InitializeLayoutEventArgs e);
+    public delegate void FilterRowEventHandler(object sender, FilterRowEventArgs e);
 }

@@ -16,7 +16,7 @@ namespace Infragistics.Win.UltraWinGrid
     /// the columns of Bands[0], adding a column for each property the band lacks. Rows keep list
     /// order until a column's SortIndicator sorts them; column filters mark rows filtered out,
     /// which are hidden or shown disabled as Override.RowFilterAction says. A DataGridView in
-    /// virtual mode shows the visible columns and rows.
+    /// virtual mode shows the visible columns and rows. Applying the filters raises FilterRow for each row.
     /// </summary>
     public class UltraGrid : Control, ISupportInitialize
     {
@@ -96,6 +96,7 @@ namespace Infragistics.Win.UltraWinGrid
         public event CellEventHandler ClickCellButton;
         public event CellEventHandler CellChange;
         public event ClickCellEventHandler ClickCell;
+        public event FilterRowEventHandler FilterRow;
 
         private UltraGridBand Band => DisplayLayout.Bands[0];
 
@@ -231,7 +232,10 @@ namespace Infragistics.Win.UltraWinGrid
             try
             {
                 foreach (var row in listRows)
+                {
                     row.FilteredOut = !Band.Passes(row);
+                    FilterRow?.Invoke(this, new FilterRowEventArgs(row));
+                }
                 var sortColumn = Band.Columns.FirstOrDefault(c => c.SortIndicator != SortIndicator.None);
                 IEnumerable<UltraGridRow> ordered = listRows;
                 if (sortColumn != null)
