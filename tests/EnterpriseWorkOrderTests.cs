@@ -97,13 +97,16 @@ namespace Tests
                 WhenShown<ToDoActionWorkOrderForm>(f => Label(f, "lblNodeValue") != "loading...", f =>
                 {
                     shown.Add(Label(f, "lblSecValue") + "/" + Label(f, "lblNodeValue"));
-                    f.DialogResult = shown.Count == 1 ? DialogResult.Cancel : DialogResult.OK;
+                    f.DialogResult = shown.Count < 3 ? DialogResult.Cancel : DialogResult.OK;
                 });
+                Click(List, "Mill Lane manholes");
+                // The refresh makes the order active again without opening it; a click still opens it once.
+                List.RefreshWorkOrders();
                 Click(List, "Mill Lane manholes");
                 Assert.Equal("ToDo", Order("Mill Lane manholes").Status);
 
                 var order = Click(List, "Main Street pipes");
-                Assert.Equal(new[] { "7/8", "7/8" }, shown);
+                Assert.Equal(new[] { "7/8", "7/8", "7/8" }, shown);
                 Until(() => messages.Any(m => m.Message == Messages.EditProject && (Guid)m.Args[0] == order.ProjectId));
                 Assert.True(VXProjectHelper.IsProjectAvailable(order.ProjectId));
                 var record = Order("Main Street pipes");
@@ -342,10 +345,13 @@ namespace Tests
         private static UltraExplorerBarItem Item(ProjectListEnterprise control, string name) =>
             Bar(control).Groups.SelectMany(g => g.Items).First(i => ((WorkOrderInfo)i.Tag).Name == name);
 
+        /// <summary>Clicks the order's entry in the bar, as the user does.</summary>
         private static WorkOrderInfo Click(ProjectListEnterprise control, string name)
         {
             var item = Item(control, name);
-            Call(control, "WorkOrderSelected", Bar(control), new ItemEventArgs(item));
+            Label entry = null;
+            Until(() => (entry = Bar(control).Controls.OfType<Label>().FirstOrDefault(l => l.Tag == item)) != null);
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entry, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
             return (WorkOrderInfo)item.Tag;
         }
 

@@ -133,7 +133,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
             this.tlbrProjectGroups.ItemDropped += this.OnItemDropped;
             this.tlbrProjectGroups.ItemDragOver += this.AllowItemDrop;
             this.tlbrProjectGroups.ContextMenuInitializing += this.TlbrProjectGroups_ContextMenuInitializing;
-            this.tlbrProjectGroups.ItemClick += this.WorkOrderSelected;
+            this.tlbrProjectGroups.ActiveItemChanged += this.WorkOrderSelected;
 
             EnterpriseRepositorySynchronizer.Instance.Synchronized += this.RepositorySynchronized;
             EnterpriseCreationManager.Instance.StatusesUpdated += this.CreationStatusesChanged;
@@ -618,10 +618,10 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
                     // The handler is detached while the previously active item is restored, so
                     // rebuilding the list does not act like the user picking a work order. Picking
                     // a work order can open dialogs or start a download.
-                    this.tlbrProjectGroups.ItemClick -= this.WorkOrderSelected;
+                    this.tlbrProjectGroups.ActiveItemChanged -= this.WorkOrderSelected;
                     item.Group.Selected = true;
                     item.Active = true;
-                    this.tlbrProjectGroups.ItemClick += this.WorkOrderSelected;
+                    this.tlbrProjectGroups.ActiveItemChanged += this.WorkOrderSelected;
                 }
             }
 

@@ -289,9 +289,10 @@ namespace Infragistics.Win.UltraWinExplorerBar
         public event ItemDragOverEventHandler ItemDragOver;
         public event CancelableContextMenuInitializingEventHandler ContextMenuInitializing;
 
-        internal void SetActiveItem(UltraExplorerBarItem item)
+        /// <summary>Makes the item active; a click raises ActiveItemChanged also when the item already is.</summary>
+        internal void SetActiveItem(UltraExplorerBarItem item, bool clicked = false)
         {
-            if (ActiveItem == item)
+            if (ActiveItem == item && !clicked)
                 return;
             ActiveItem = item;
             ActiveItemChanged?.Invoke(this, new ItemEventArgs(item));
@@ -366,7 +367,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
                 if (e.Button != MouseButtons.Left)
                     return;
                 ItemClick?.Invoke(this, new ItemEventArgs(item));
-                SetActiveItem(item);
+                SetActiveItem(item, true);
             };
             label.MouseMove += (s, e) =>
             {
