@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using TORLATIX.Core;
 using TORLATIX.ValvaRia.WebIntegration.UI.Enterprise;
 
 namespace Example
@@ -9,8 +8,6 @@ namespace Example
     {
         private void Screen4EnterpriseWorkOrders()
         {
-            // The host opens or closes the project the work-order list asks for; here it only says so.
-            Messaging.MessageSpread += (s, e) => ShowStatus(e.Message == Messages.EditProject ? "Open project " + e.Args[0] : "Close the open project");
             AddButton("Enterprise work orders", () =>
             {
                 var window = new Form { Text = "Enterprise work orders", ClientSize = new Size(320, 560), StartPosition = FormStartPosition.CenterParent };

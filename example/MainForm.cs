@@ -22,7 +22,7 @@ namespace Example
         public MainForm()
         {
             Text = "ValvaRia (example host)";
-            ClientSize = new Size(360, 360);
+            ClientSize = new Size(360, 400);
             // Mono centres a dialog on its owner even where that is off the screen: the screens open over the middle.
             StartPosition = FormStartPosition.CenterScreen;
             Controls.Add(buttons);
