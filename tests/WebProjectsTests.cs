@@ -229,6 +229,27 @@ namespace Tests
         }
 
         [Fact]
+        public void ACopyDownloadedAfterTheUploadIsNotOutOfDate()
+        {
+            var name = "Fresh " + tag;
+            Local(name);
+            foreach (var file in Directory.GetFiles(Folder(name))) File.SetLastWriteTime(file, DateTime.Now.AddHours(-1));
+            Window(null, (form, overview, grid) =>
+            {
+                Press(overview, grid, name, "UploadProject");
+                Assert.True(Until(() => Row(grid, name).UploadStatus == UploadStatus.UPLOADED));
+            });
+            Window(null, (form, overview, grid) =>
+            {
+                VXMessageBox.Answers.Enqueue(DialogResult.Yes);
+                Press(overview, grid, name, "DownloadProject");
+                Assert.True(Until(() => Row(grid, name).DownloadStatus == DownloadStatus.DOWNLOADED));
+                Press(overview, grid, name, "ProjectLastModifiedDate");
+                Assert.Equal(System.Drawing.Color.Green, Cell(grid, name, "ProjectLastModifiedDate").Appearance.BackColor);
+            });
+        }
+
+        [Fact]
         public void DeleteRemovesAWebOnlyRowAndMakesALocalOneLocalOnlyWithoutItsWebLink()
         {
             var web = StoredProject.Add(cloud.Server, "Gone " + tag);

@@ -18,8 +18,9 @@ namespace TORLATIX.ValvaRia.WebIntegration.WebApi
                 LastModifiedDate = lastModified,
             }));
 
-        public bool UploadFile(int webProjectId, string relativePath, byte[] content) =>
-            Call(() => WebApiClient.PostBytes<bool>($"api/projects/{webProjectId}/files?path={Uri.EscapeDataString(relativePath)}", content));
+        /// <summary>Sends a file with its time of last change, which the service keeps for downloads.</summary>
+        public bool UploadFile(int webProjectId, string relativePath, byte[] content, DateTime modified) =>
+            Call(() => WebApiClient.PostBytes<bool>($"api/projects/{webProjectId}/files?path={Uri.EscapeDataString(relativePath)}&modified={Uri.EscapeDataString(modified.ToString("o"))}", content));
 
         /// <summary>Makes the uploaded files the project's web version.</summary>
         public WebProjectModel CompleteUpload(int webProjectId) =>

@@ -95,7 +95,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.WebPublish
             {
                 Update(p => p.UploadingText = file.Key);
                 var content = File.ReadAllBytes(file.Value);
-                if (!m_uploadService.UploadFile(web.Id, file.Key, content)) throw new IOException(m_lastError);
+                if (!m_uploadService.UploadFile(web.Id, file.Key, content, File.GetLastWriteTime(file.Value))) throw new IOException(m_lastError);
                 done += content.Length;
                 Update(p => p.Progress = total == 0 ? 100 : (int)(done * 100 / total));
             }

@@ -1,6 +1,7 @@
 // Stand-in for the cloud service's project storage: uploads of a project's files, the company's project list, downloads, deletion.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Newtonsoft.Json;
@@ -48,6 +49,8 @@ namespace CloudServer
                 var file = Path.Combine(FindProject(req).Staging, req["path"]);
                 Directory.CreateDirectory(Path.GetDirectoryName(file));
                 File.WriteAllBytes(file, req.Body);
+                // The file keeps its time from the desktop, which the listing reports for downloads.
+                File.SetLastWriteTime(file, DateTime.Parse(req["modified"], null, DateTimeStyles.RoundtripKind));
                 return true;
             });
             Map("POST", "api/projects/{id}/complete", req =>
