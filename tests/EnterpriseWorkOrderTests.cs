@@ -178,6 +178,15 @@ namespace Tests
                 Assert.False(Directory.Exists(folder));
                 Assert.False(TORLATIXCommon.Application.Environment.SystemDatabase.FindProjectDirByPK(reset.ProjectId).Found);
                 Assert.Contains(messages, m => m.Message == Messages.ClosingEditingProject);
+
+                // Dragged back to In Progress, a click downloads it again.
+                var item = Item(List, "Quay section B");
+                Assert.Equal("Quay section B", item.Text);
+                item.Group.Items.Remove(item);
+                List.InProgressGroup.Items.Add(item);
+                Call(List, "OnItemDropped", Bar(List), new ItemDroppedEventArgs(item, ItemDragAction.Move, List.ToDoGroup));
+                Click(List, "Quay section B");
+                Until(() => VXProjectHelper.IsProjectAvailable(reset.ProjectId));
             });
         }
 

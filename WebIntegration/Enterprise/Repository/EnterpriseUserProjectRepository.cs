@@ -5,6 +5,7 @@ using System.Linq;
 using Newtonsoft.Json;
 using TORLATIX.Core.LOGIC;
 using TORLATIX.ValvaRia.WebIntegration.Enterprise.Domain;
+using TORLATIX.ValvaRia.WebIntegration.WebPublish;
 
 namespace TORLATIX.ValvaRia.WebIntegration.Enterprise.Repository
 {
@@ -56,6 +57,11 @@ namespace TORLATIX.ValvaRia.WebIntegration.Enterprise.Repository
             {
                 Directory.CreateDirectory(Folder);
                 ctx.FilePath = file;
+            }
+            // A project removed from this PC since (an order reset to To Do) is no longer on it.
+            foreach (var workOrder in ctx.WorkOrders)
+            {
+                workOrder.ProjectInfo.IsOnVX &= VXProjectHelper.IsProjectAvailable(workOrder.ProjectId);
             }
             return ctx;
         }
