@@ -222,6 +222,28 @@ namespace Tests
         }
 
         [Fact]
+        public void DetailsOfAnOrderOnThisPcShowItsProjectsDates()
+        {
+            var id = Guid.NewGuid();
+            lock (cloud.Server.Sync) cloud.Server.WorkOrders.Add(new WorkOrderRecord { Id = 190, ProjectId = id, MasterProjectId = Order("Main Street pipes").MasterProjectId, CompanyId = 1, Name = "Canal walk", Status = "InProgress" });
+            var folder = Path.Combine(cloud.Root, "canal");
+            TORLATIXCommon.Application.Environment.SystemDatabase.Add(id, "Canal walk", folder, "SQLITE");
+            File.SetLastWriteTime(Path.Combine(folder, ProjectEntities.FileName), new DateTime(2026, 4, 1, 9, 30, 0));
+            OnMessageLoop(() =>
+            {
+                var dates = new List<string>();
+                WhenShown<ProjectDetailsForm>(null, f =>
+                {
+                    dates.Add(Label(f, "lblCreationDateValue"));
+                    dates.Add(Label(f, "lblLastModifiedValue"));
+                    f.DialogResult = DialogResult.Cancel;
+                });
+                Menu(List, "Canal walk", "Project details");
+                Assert.Equal(new[] { Directory.GetCreationTime(folder).ToString(), new DateTime(2026, 4, 1, 9, 30, 0).ToString() }, dates);
+            });
+        }
+
+        [Fact]
         public void LogOutButtonAsksThenSignsOutAndClearsTheList()
         {
             OnMessageLoop(() =>

@@ -151,7 +151,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.WebPublish
                 .ToDictionary(f => f.Substring(folder.TrimEnd('\\', '/').Length + 1).Replace('\\', '/'));
         }
 
-        private static DateTime? LastModified(IEnumerable<string> files) =>
+        internal static DateTime? LastModified(IEnumerable<string> files) =>
             files.Select(File.GetLastWriteTime).DefaultIfEmpty().Max();
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using TORLATIX.ValvaRia.WebIntegration.Enterprise.EnterpriseApi;
@@ -66,7 +67,14 @@ namespace TORLATIX.ValvaRia.WebIntegration.Enterprise.Synchronization
                         order.ProjectInfo.ProjectName = order.Name;
                         order.ProjectInfo.WebProjectId = order.WebProjectId ?? 0;
                         order.ProjectInfo.IsOnWeb = order.WebProjectId != null;
-                        order.ProjectInfo.IsOnVX = VXProjectHelper.IsProjectAvailable(order.ProjectId);
+                        var folder = VXProjectHelper.ProjectDirectoryPath(order.ProjectId);
+                        order.ProjectInfo.IsOnVX = folder != null;
+                        if (folder != null)
+                        {
+                            // Project details show the dates of the project on this PC.
+                            order.ProjectInfo.ProjectDate = Directory.GetCreationTime(folder);
+                            order.ProjectInfo.ProjectLastLocalModifiedDateTime = UploadManager.LastModified(Directory.GetFiles(folder, "*", SearchOption.AllDirectories));
+                        }
                     }
                     ctx.MasterProjects = masterProjects;
                     ctx.WorkOrders = workOrders.Cast<EnterpriseApi.Model.WorkOrderInfo>().ToList();
