@@ -51,6 +51,27 @@ namespace Tests
         }
 
         [Fact]
+        public void LogOutAfterTheServiceEndedTheSessionShowsTheSignInPanelAgain()
+        {
+            Run(() =>
+            {
+                using (var form = new WebSettingsForm())
+                {
+                    form.Show();
+                    var settings = Find<WebSettingsControl>(form, "webSettingsControl");
+                    Assert.True(Until(() => settings.Visible));
+                    lock (cloud.Server.Sync) cloud.Server.Tokens.Remove(WebConnector.Instance.Token);
+
+                    Click(Find<Control>(form, "btnLogOut"));
+
+                    Assert.False(settings.Visible);
+                    Assert.True(Find<WebReadyLoginPanel>(form, "webReadyLoginPanel1").Visible);
+                }
+            });
+            Assert.False(WebConnector.Instance.IsLogged);
+        }
+
+        [Fact]
         public void LogOutAsksFirstWhileADownloadRuns()
         {
             Run(() =>

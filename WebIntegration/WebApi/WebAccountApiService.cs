@@ -9,11 +9,11 @@ namespace TORLATIX.ValvaRia.WebIntegration.WebApi
             return session != null && WebConnector.Instance.SignIn(session);
         }
 
-        /// <summary>Ends the session here whatever the service answers; false when it did not confirm.</summary>
+        /// <summary>Ends the session on the service and, once it confirms, here; false when it did not confirm.</summary>
         public bool LogOut()
         {
             var done = Call(() => { WebApiClient.Post<object>("api/account/logout", null); });
-            WebConnector.Instance.SignOut();
+            if (done) WebConnector.Instance.SignOut();
             return done;
         }
     }

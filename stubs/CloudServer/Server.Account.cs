@@ -47,10 +47,10 @@ namespace CloudServer
                 if (user == null || user.Password != (string)body["password"]) throw new HttpError(401, "Wrong login or password.");
                 return Session(IssueToken(user), user);
             });
+            // Signing out of a session that has already ended is no error.
             Map("POST", "api/account/logout", req =>
             {
-                RequireUser(req);
-                Tokens.Remove(req.Token);
+                if (req.Token != null) Tokens.Remove(req.Token);
                 return null;
             });
             Map("POST", "api/account/register-company", req =>
