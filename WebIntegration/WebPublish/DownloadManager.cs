@@ -51,18 +51,15 @@ namespace TORLATIX.ValvaRia.WebIntegration.WebPublish
             var folder = VXProjectHelper.ProjectDirectoryPath(project.ProjectId) ?? Path.Combine(VXProjectHelper.ProjectsRoot, project.ProjectName);
             var temporary = folder.TrimEnd('\\', '/') + ".download";
             if (Directory.Exists(temporary)) Directory.Delete(temporary, true);
-            long total = files.Sum(f => f.Size), done = 0;
-            foreach (var file in files)
+            Transfer(files, f => f.Size, f => f.Path, (file, relativePath) =>
             {
-                Update(p => p.UploadingText = file.Path);
-                var content = m_projectService.GetProjectFile(project.WebProjectId, file.Path) ?? throw new IOException(m_lastError);
-                var path = Path.Combine(temporary, file.Path);
+                var content = m_projectService.GetProjectFile(project.WebProjectId, relativePath) ?? throw new IOException(m_lastError);
+                var path = Path.Combine(temporary, relativePath);
                 Directory.CreateDirectory(Path.GetDirectoryName(path));
                 File.WriteAllBytes(path, content);
                 File.SetLastWriteTime(path, file.Modified);
-                done += content.Length;
-                Update(p => p.Progress = total == 0 ? 100 : (int)(done * 100 / total));
-            }
+                return content.Length;
+            });
             Directory.CreateDirectory(temporary);
             if (Directory.Exists(folder)) Directory.Delete(folder, true);
             Directory.Move(temporary, folder);

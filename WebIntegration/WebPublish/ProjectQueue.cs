@@ -107,6 +107,22 @@ namespace TORLATIX.ValvaRia.WebIntegration.WebPublish
             }
         }
 
+        /// <summary>
+        /// Sends or fetches the files one by one: shows each file's name (as the upload text) and the
+        /// progress by bytes; move gets a file with its name and gives the bytes that it moved.
+        /// </summary>
+        protected void Transfer<T>(IEnumerable<T> files, Func<T, long> size, Func<T, string> name, Func<T, string, long> move)
+        {
+            long total = files.Sum(size), done = 0;
+            foreach (var file in files)
+            {
+                var text = name(file);
+                Update(p => p.UploadingText = text);
+                done += move(file, text);
+                Update(p => p.Progress = total == 0 ? 100 : (int)(done * 100 / total));
+            }
+        }
+
         /// <summary>Runs the action on the thread that queued the last project, or here.</summary>
         protected void Post(Action action)
         {

@@ -90,15 +90,12 @@ namespace TORLATIX.ValvaRia.WebIntegration.WebPublish
             Post(() => UploadedProjectUpdated?.Invoke(this, EventArgs.Empty));
 
             var web = m_uploadService.StartUpload(project, LastModified(files.Values)) ?? throw new IOException(m_lastError);
-            long total = files.Values.Sum(f => new FileInfo(f).Length), done = 0;
-            foreach (var file in files)
+            Transfer(files, f => new FileInfo(f.Value).Length, f => f.Key, (file, path) =>
             {
-                Update(p => p.UploadingText = file.Key);
                 var content = File.ReadAllBytes(file.Value);
-                if (!m_uploadService.UploadFile(web.Id, file.Key, content, File.GetLastWriteTime(file.Value))) throw new IOException(m_lastError);
-                done += content.Length;
-                Update(p => p.Progress = total == 0 ? 100 : (int)(done * 100 / total));
-            }
+                if (!m_uploadService.UploadFile(web.Id, path, content, File.GetLastWriteTime(file.Value))) throw new IOException(m_lastError);
+                return content.Length;
+            });
             web = m_uploadService.CompleteUpload(web.Id) ?? throw new IOException(m_lastError);
 
             LatestCompanyLicense = new WebLicenseApiService().GetCompanyLicense() ?? LatestCompanyLicense;

@@ -74,20 +74,16 @@ namespace TORLATIX.ValvaRia.WebIntegration.Enterprise.EnterprisePublish
 
             var files = Directory.GetFiles(folder, "*", SearchOption.AllDirectories)
                 .Where(f => MediaExtensions.Contains(Path.GetExtension(f).ToLowerInvariant())).ToList();
-            long total = files.Sum(f => new FileInfo(f).Length), done = 0;
             Update(p => p.UploadStatus = UploadStatus.UPLOADING);
-            foreach (var file in files)
+            Transfer(files, f => new FileInfo(f).Length, f => f.Substring(folder.TrimEnd('\\', '/').Length + 1).Replace('\\', '/'), (file, path) =>
             {
-                var path = file.Substring(folder.TrimEnd('\\', '/').Length + 1).Replace('\\', '/');
-                Update(p => p.UploadingText = path);
                 var content = File.ReadAllBytes(file);
                 if (!api.UploadMediaFile(url, path, content))
                 {
                     throw new IOException(error);
                 }
-                done += content.Length;
-                Update(p => p.Progress = total == 0 ? 100 : (int)(done * 100 / total));
-            }
+                return content.Length;
+            });
             Update(p =>
             {
                 p.Progress = 100;
