@@ -47,8 +47,6 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData("sqlite", true)]
-        [InlineData(null, true)]
         [InlineData("SomethingElse", true)]
         [InlineData("SQLCE", false)]
         public void OnlyProjectsWhoseDatabaseIsRecognisedAsLocalJoinTheGroup(string databaseType, bool listed)

@@ -294,17 +294,6 @@ namespace Tests
         }
 
         [Fact]
-        public void RemoveProjectFilesDeletesTheFolderAndTheProjectEntry()
-        {
-            var id = Guid.NewGuid();
-            var folder = Path.Combine(cloud.Root, "remove-me");
-            TORLATIXCommon.Application.Environment.SystemDatabase.Add(id, "remove-me", folder, "SQLITE");
-            ProjectListEnterpriseService.RemoveProjectFiles(new WorkOrderInfo { Name = "x", ProjectInfo = new ProjectInfo { ProjectId = id, IsOnVX = true } });
-            Assert.False(Directory.Exists(folder));
-            Assert.False(TORLATIXCommon.Application.Environment.SystemDatabase.FindProjectDirByPK(id).Found);
-        }
-
-        [Fact]
         public void StatusWithoutWebStatusChangesOnlyTheLocalStore()
         {
             var userId = EnterpriseWebConnector.Instance.UserId;

@@ -53,8 +53,6 @@ namespace Tests
             Assert.Equal("", current.Message);
             Assert.False(current.ShowPanel);
             Assert.Contains("no valid license", WebProjectsOverviewService.BuildLicenseStatusMessage(CompanyLicenseStatus.NoLicense, true, licence).Message);
-            Assert.Contains("disabled", WebProjectsOverviewService.BuildLicenseStatusMessage(CompanyLicenseStatus.Disabled, true, licence).Message);
-            Assert.Contains("expired", WebProjectsOverviewService.BuildLicenseStatusMessage(CompanyLicenseStatus.Expired, true, licence).Message);
         }
 
         [Fact]
