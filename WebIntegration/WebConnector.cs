@@ -29,8 +29,6 @@ namespace TORLATIX.ValvaRia.WebIntegration
         /// <summary>The login (e-mail) of the last user who signed in.</summary>
         public string LastUsedLogin { get; private set; }
 
-        public int UserId { get; private set; }
-
         public int UserCompanyId { get; private set; }
 
         public bool IsMasterCompany { get; private set; }
@@ -68,7 +66,6 @@ namespace TORLATIX.ValvaRia.WebIntegration
         {
             Token = session.Token;
             LastUsedLogin = session.Login;
-            UserId = session.Id;
             UserCompanyId = session.CompanyId;
             IsMasterCompany = session.IsMasterCompany;
             IsSubAccountFeature = session.IsSubAccountFeature;

@@ -7,7 +7,6 @@ namespace TORLATIX.ValvaRia.WebIntegration.Model
     {
         public string Token { get; set; }
 
-        public int Id { get; set; }
 
         public string Login { get; set; }
 

@@ -77,7 +77,7 @@ namespace CloudServer
             Map("GET", "api/notifications/low-space", req => RequireUser(req).IsNotifiedAboutLowSpace);
             Map("POST", "api/notifications/low-space-displayed", req =>
             {
-                RequireUser(req).LowSpaceWarningShown = DateTime.Now;
+                RequireUser(req);
                 return null;
             });
             // No licence is ever granted.
@@ -113,7 +113,7 @@ namespace CloudServer
             {
                 Notify(user.Id, $"Welcome, {user.FirstName}. Your projects can be shared from the cloud service.");
             }
-            return new { Token = token, user.Id, Login = user.Email, user.CompanyId, company.IsMasterCompany, company.IsSubAccountFeature, user.Roles };
+            return new { Token = token, Login = user.Email, user.CompanyId, company.IsMasterCompany, company.IsSubAccountFeature, user.Roles };
         }
     }
 
@@ -121,7 +121,6 @@ namespace CloudServer
     {
         /// <summary>The user's setting: warn when the company's storage runs low.</summary>
         public bool IsNotifiedAboutLowSpace = true;
-        public DateTime? LowSpaceWarningShown;
     }
 
     public class NotificationRecord

@@ -24,7 +24,7 @@ namespace CloudServer
             Map("GET", "api/enterprise/me", req =>
             {
                 var user = RequireUser(req);
-                return new { UserId = EnterpriseId(user.Id), CompanyId = EnterpriseId(user.CompanyId) };
+                return new { UserId = EnterpriseId(user.Id) };
             });
             Map("GET", "api/enterprise/masterprojects", req =>
             {

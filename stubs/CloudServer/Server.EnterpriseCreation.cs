@@ -45,7 +45,7 @@ namespace CloudServer
             Map("GET", "api/enterprise/workorders/{id}/creation", req =>
             {
                 var order = FindWorkOrder(req);
-                return new { WorkOrderId = order.Id, CrationPercentage = order.Status == "Calculated" ? order.CreationPercentage : 100 };
+                return new { CrationPercentage = order.Status == "Calculated" ? order.CreationPercentage : 100 };
             });
             Map("POST", "api/enterprise/workorders/{id}/media", req =>
             {

@@ -55,7 +55,7 @@ namespace CloudServer
                 var link = FindLink(req);
                 var email = (string)req.JsonObject["email"];
                 if (email == null || !email.Contains("@")) throw new HttpError(400, "The e-mail address is not valid.");
-                LinkMails.Add(new LinkMailRecord { To = email, LinkId = link.Id, Subject = "A project was shared with you", Body = LinkAddress(link) });
+                LinkMails.Add(new LinkMailRecord { To = email, LinkId = link.Id, Body = LinkAddress(link) });
                 AddHistory(Projects.First(p => p.Id == link.WebProjectId), RequireUser(req), "Shared", "Link sent", email);
                 return true;
             });
@@ -144,7 +144,6 @@ namespace CloudServer
     public class LinkMailRecord
     {
         public string To;
-        public string Subject;
         public string Body;
         public Guid LinkId;
     }

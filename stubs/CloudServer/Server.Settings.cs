@@ -47,7 +47,7 @@ namespace CloudServer
                 {
                     Id = Users.Max(u => u.Id) + 1, CompanyId = admin.CompanyId, Email = email, FirstName = (string)body["firstName"],
                     LastName = (string)body["lastName"], Roles = { role }, Registered = false,
-                    AutoUnassignAfterDays = (int)body["autoUnassignAfterDays"], TwoFactorAuthRequired = (bool)body["twoFactorAuthRequired"],
+                    AutoUnassignAfterDays = (int)body["autoUnassignAfterDays"],
                 });
                 return null;
             });
@@ -195,7 +195,6 @@ namespace CloudServer
     public partial class UserRecord
     {
         public int AutoUnassignAfterDays;
-        public bool TwoFactorAuthRequired;
         public string Currency = "EUR", DateFormat = "dd.MM.yyyy", Language = "English";
         public bool IsRssFeed, UploadExchangeFolder, UploadExchangeMedia;
         public int? DirectLinksPeriod = 30;

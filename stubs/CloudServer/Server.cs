@@ -95,7 +95,7 @@ namespace CloudServer
                 {
                     var match = route.Pattern.Match(path);
                     if (!match.Success || !string.Equals(route.Method, context.Request.HttpMethod, StringComparison.OrdinalIgnoreCase)) continue;
-                    var request = new Request(this, context.Request, match);
+                    var request = new Request(context.Request, match);
                     object result;
                     lock (Sync)
                     {
@@ -172,16 +172,14 @@ namespace CloudServer
 
     public class Request
     {
-        private readonly Server server;
         private readonly Match match;
 
         public HttpListenerRequest Raw { get; }
         public byte[] Body { get; }
         public NameValueCollection Query { get; }
 
-        public Request(Server server, HttpListenerRequest raw, Match match)
+        public Request(HttpListenerRequest raw, Match match)
         {
-            this.server = server;
             this.match = match;
             Raw = raw;
             Query = HttpUtility.ParseQueryString(raw.Url.Query);

@@ -126,11 +126,7 @@ namespace Infragistics.Win
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 
-    public class UIElementEventArgs : EventArgs
-    {
-        public UIElementEventArgs(UIElement element) { Element = element; }
-        public UIElement Element { get; }
-    }
+    public class UIElementEventArgs : EventArgs { }
 
     public delegate void UIElementEventHandler(object sender, UIElementEventArgs e);
 
@@ -152,10 +148,7 @@ namespace Infragistics.Win
         public string Title { get; set; }
     }
 
-    public struct UIElementDrawParams
-    {
-        public Graphics Graphics;
-    }
+    public struct UIElementDrawParams { }
 
     /// <summary>A rectangle of a control that draws itself and can hold child elements.</summary>
     public abstract class UIElement
@@ -218,11 +211,11 @@ namespace Infragistics.Win
 
         protected virtual bool DrawTheme(ref UIElementDrawParams drawParams) => true;
 
-        protected virtual void OnClick() => ElementClick?.Invoke(this, new UIElementEventArgs(this));
+        protected virtual void OnClick() => ElementClick?.Invoke(this, new UIElementEventArgs());
 
         internal override void Draw(Graphics g)
         {
-            var drawParams = new UIElementDrawParams { Graphics = g };
+            var drawParams = new UIElementDrawParams();
             if (DrawTheme(ref drawParams) && ButtonStyle != UIElementButtonStyle.Borderless)
                 ButtonRenderer.DrawButton(g, Rect, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
             if (Appearance?.ImageBackground != null)

@@ -25,7 +25,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.Enterprise.EnterprisePublish
             {
                 return;
             }
-            statuses[id.Value] = new CreateWorkOrderInfo { WorkOrderId = id.Value };
+            statuses[id.Value] = new CreateWorkOrderInfo();
             EnterpriseRepositorySynchronizer.Instance.ForceSynchronization();
             var job = new Timer(_ => CheckStatuses(), null, Timeout.Infinite, Timeout.Infinite);
             if (Interlocked.CompareExchange(ref checkStatusJob, job, null) == null)
@@ -54,7 +54,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.Enterprise.EnterprisePublish
                 var finished = false;
                 foreach (var id in statuses.Where(s => s.Value.CrationPercentage < 100).Select(s => s.Key).ToList())
                 {
-                    var info = api.GetWorkOrderCreationStatus(id) ?? new CreateWorkOrderInfo { WorkOrderId = id, CrationPercentage = 100 };
+                    var info = api.GetWorkOrderCreationStatus(id) ?? new CreateWorkOrderInfo { CrationPercentage = 100 };
                     statuses[id] = info;
                     finished |= info.CrationPercentage >= 100;
                 }

@@ -161,8 +161,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class RowLayout
     {
-        public RowLayout(string key) { Key = key; }
-        public string Key { get; }
+        public RowLayout(string key) { }
         public RowLayoutColumnInfosCollection ColumnInfos { get; } = new RowLayoutColumnInfosCollection();
         public RowLayoutStyle RowLayoutStyle { get; set; }
     }
@@ -252,8 +251,6 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly UltraGridBand band;
         internal ColumnsCollection(UltraGridBand band) { this.band = band; }
 
-        public int Count => columns.Count;
-        public UltraGridColumn this[int index] => columns[index];
         public UltraGridColumn this[string key] =>
             Find(key) ?? throw new ArgumentException("No column with the key " + key);
 
@@ -382,12 +379,10 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridBand(string key, int parentIndex)
         {
-            Key = key;
             Columns = new ColumnsCollection(this);
             Groups = new GroupsCollection(this);
         }
 
-        public string Key { get; }
         public ColumnsCollection Columns { get; }
         public GroupsCollection Groups { get; }
         public ColumnFiltersCollection ColumnFilters { get; } = new ColumnFiltersCollection();

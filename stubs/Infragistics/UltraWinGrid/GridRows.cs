@@ -172,17 +172,9 @@ namespace Infragistics.Win.UltraWinGrid
         public ClickCellEventArgs(UltraGridCell cell) : base(cell) { }
     }
 
-    public class InitializeLayoutEventArgs : EventArgs
-    {
-        public InitializeLayoutEventArgs(UltraGridLayout layout) { Layout = layout; }
-        public UltraGridLayout Layout { get; }
-    }
+    public class InitializeLayoutEventArgs : EventArgs { }
 
-    public class FilterRowEventArgs : EventArgs
-    {
-        public FilterRowEventArgs(UltraGridRow row) { Row = row; }
-        public UltraGridRow Row { get; }
-    }
+    public class FilterRowEventArgs : EventArgs { }
 
     public delegate void InitializeRowEventHandler(object sender, InitializeRowEventArgs e);
     public delegate void RowEventHandler(object sender, RowEventArgs e);

@@ -119,7 +119,7 @@ namespace Infragistics.Win.UltraWinGrid
                 newList.ListChanged += List_ListChanged;
 
             BindColumns();
-            InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
+            InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs());
             ResetRows();
         }
 
@@ -234,7 +234,7 @@ namespace Infragistics.Win.UltraWinGrid
                 foreach (var row in listRows)
                 {
                     row.FilteredOut = !Band.Passes(row);
-                    FilterRow?.Invoke(this, new FilterRowEventArgs(row));
+                    FilterRow?.Invoke(this, new FilterRowEventArgs());
                 }
                 var sortColumn = Band.Columns.FirstOrDefault(c => c.SortIndicator != SortIndicator.None);
                 IEnumerable<UltraGridRow> ordered = listRows;

@@ -7,7 +7,6 @@ namespace TORLATIX.Core.LOGIC
     public enum ConfigControl
     {
         User,
-        Machine,
     }
 
     public static class V9DataStructure

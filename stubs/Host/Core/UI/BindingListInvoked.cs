@@ -8,8 +8,6 @@ namespace TORLATIX.Core.UI
     {
         private ISynchronizeInvoke owner;
 
-        public BindingListInvoked() { }
-
         public BindingListInvoked(List<T> items) : base(items) { }
 
         /// <summary>The control on whose thread list changes are raised.</summary>

@@ -12,20 +12,13 @@ namespace TORLATIX.Core.UI
             Cancel,
         }
 
-        private FunctionType function;
-
         /// <summary>The Infragistics appearance the designers give (kept, not drawn: the host has no reference to that suite).</summary>
         public object Appearance { get; set; }
 
         /// <summary>What the button does; a button without a text shows its function.</summary>
         public FunctionType Function
         {
-            get => function;
-            set
-            {
-                function = value;
-                if (string.IsNullOrEmpty(Text)) Text = value == FunctionType.Ok ? "OK" : "Cancel";
-            }
+            set { if (string.IsNullOrEmpty(Text)) Text = value == FunctionType.Ok ? "OK" : "Cancel"; }
         }
 
         /// <summary>An Infragistics HAlign value (kept, not drawn).</summary>
