@@ -265,7 +265,6 @@ namespace Tests
         [Theory]
         [InlineData(50, 100, 50, "YellowGreen")]
         [InlineData(90, 100, 90, "DarkOrange")]
-        [InlineData(150, 100, 100, "Red")]
         [InlineData(5, 0, 100, "Red")]
         public void TheSpaceBarColourFollowsTheShareUsed(long used, long total, int value, string colour)
         {

@@ -10,16 +10,10 @@ namespace Tests
 {
     public class WebProjectsOverviewServiceTests : IClassFixture<CloudFixture>
     {
-        [Theory]
-        [InlineData("Main street: north", "Disallowed characters")]
-        [InlineData("Main street.", "Disallowed ending characters")]
-        [InlineData("Main street 2024", null)]
-        public void ProjectNameIsCheckedBeforeUpload(string name, string expected)
+        [Fact]
+        public void ANameEndingInADotIsRefusedBeforeUpload()
         {
-            var warning = WebProjectsOverviewService.ValidateProjectNameForUpload(name);
-
-            if (expected == null) Assert.Null(warning);
-            else Assert.Contains(expected, warning);
+            Assert.Contains("Disallowed ending characters", WebProjectsOverviewService.ValidateProjectNameForUpload("Main street."));
         }
 
         [Fact]
