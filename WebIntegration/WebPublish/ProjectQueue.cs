@@ -123,6 +123,9 @@ namespace TORLATIX.ValvaRia.WebIntegration.WebPublish
             }
         }
 
+        /// <summary>A file's path below the folder, written with '/'.</summary>
+        protected static string RelativePath(string folder, string file) => file.Substring(folder.TrimEnd('\\', '/').Length + 1).Replace('\\', '/');
+
         /// <summary>Runs the action on the thread that queued the last project, or here.</summary>
         protected void Post(Action action)
         {

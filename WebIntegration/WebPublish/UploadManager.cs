@@ -145,7 +145,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.WebPublish
             }
             var folder = VXProjectHelper.ProjectDirectoryPath(project.ProjectId);
             return folder == null ? null : Directory.GetFiles(folder, "*", SearchOption.AllDirectories)
-                .ToDictionary(f => f.Substring(folder.TrimEnd('\\', '/').Length + 1).Replace('\\', '/'));
+                .ToDictionary(f => RelativePath(folder, f));
         }
 
         internal static DateTime? LastModified(IEnumerable<string> files) =>

@@ -75,7 +75,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.Enterprise.EnterprisePublish
             var files = Directory.GetFiles(folder, "*", SearchOption.AllDirectories)
                 .Where(f => MediaExtensions.Contains(Path.GetExtension(f).ToLowerInvariant())).ToList();
             Update(p => p.UploadStatus = UploadStatus.UPLOADING);
-            Transfer(files, f => new FileInfo(f).Length, f => f.Substring(folder.TrimEnd('\\', '/').Length + 1).Replace('\\', '/'), (file, path) =>
+            Transfer(files, f => new FileInfo(f).Length, f => RelativePath(folder, f), (file, path) =>
             {
                 var content = File.ReadAllBytes(file);
                 if (!api.UploadMediaFile(url, path, content))
