@@ -109,7 +109,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
                     // what OK sends.
                     ctx.MasterProjects.ForEach(mp => cbxMasterProject.Items.Add(mp.Id, mp.Name));
                     // The last selected master project is preselected by name.
-                    cbxMasterProject.SelectedText = ctx.LastSelectedMasterProject.Name;
+                    cbxMasterProject.SelectedIndex = ctx.MasterProjects.FindIndex(mp => mp.Name == ctx.LastSelectedMasterProject.Name);
                 }
             );
 

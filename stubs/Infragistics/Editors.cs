@@ -39,13 +39,6 @@ namespace Infragistics.Win.UltraWinEditors
             set => base.SelectedItem = value;
         }
 
-        /// <summary>Text naming an item selects that item, as the editor resolves the text put in it.</summary>
-        public new string SelectedText
-        {
-            get => base.SelectedText;
-            set => SelectedItem = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.Cast<ValueListItem>(Items), i => i.DisplayText == value) ?? SelectedItem;
-        }
-
         public event EventHandler SelectionChanged;
 
         protected override void OnSelectedIndexChanged(EventArgs e)
