@@ -114,6 +114,12 @@ namespace Tests
                 Assert.Equal(Server.EnterpriseId(3), record.AssignedUserId);
                 Until(() => Order("Main Street pipes").TruckName == EnterpriseAliasUpdateManager.TruckName);
                 Until(() => List.InProgressGroup.Items.Any(i => i.Text == "[On local VX] Main Street pipes"));
+
+                // The active order leaves the list, and the orders after it stay, when the web service gives it a status no group shows.
+                Assert.Equal(order.Id, ((WorkOrderInfo)Bar(List).ActiveItem.Tag).Id);
+                lock (cloud.Server.Sync) Order("Main Street pipes").Status = "Accepted";
+                TORLATIX.ValvaRia.WebIntegration.Enterprise.Synchronization.EnterpriseRepositorySynchronizer.Instance.ForceSynchronization();
+                Until(() => !Names(List.InProgressGroup).Contains("Main Street pipes") && Names(List.SubmittedGroup).Contains("Station Square"));
             });
         }
 

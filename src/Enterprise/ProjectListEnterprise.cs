@@ -202,8 +202,8 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
         {
             // With forceDownload set, a project already on the local VX is downloaded again
             // instead of being opened. Example: a To Do order just moved to In Progress always
-            // downloads.
-            var projectIsDownload = forceDownload || !workOrder.ProjectInfo.IsOnVX;
+            // downloads. A project marked as on the local VX whose files are gone is downloaded too.
+            var projectIsDownload = forceDownload || !workOrder.ProjectInfo.IsOnVX || !VXProjectHelper.IsProjectAvailable(workOrder.ProjectId);
 
             // Open already downloaded project
             if (!projectIsDownload && VXProjectHelper.IsProjectAvailable(workOrder.ProjectId))
@@ -612,8 +612,8 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
                 }
 
                 // A match only happens when the previously active work order still belongs to the
-                // selected master project.
-                if (selectedGroupKey == item.Key)
+                // selected master project and its status still shows it in a group.
+                if (selectedGroupKey == item.Key && item.Group != null)
                 {
                     // The handler is detached while the previously active item is restored, so
                     // rebuilding the list does not act like the user picking a work order. Picking
@@ -697,6 +697,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
                     if (e.Item.Group.Key == SubmittedGroupName && workOrder.ProjectInfo.IsOnVX)
                     {
                         EnterpriseUploadManager.Instance.AddWorkOrderToSubmitData(workOrder);
+                        this.SubmittedChanged?.Invoke(this, null);
                     }
                 }
             }
