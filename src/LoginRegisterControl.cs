@@ -136,9 +136,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
                     UltraMessageBoxInfo info = new UltraMessageBoxInfo();
                     info.Caption = Translation.Txt(ClientName, "Status", "Response status");
                     info.Buttons = MessageBoxButtons.OK;
-                    // Uses the same "DoneText" key as the registration message under the same
-                    // client name, so both lookups resolve to one translation entry.
-                    info.Text = Translation.Txt(ClientName, "DoneText", "An e-mail with your password has been sent to your registered e-mail.");
+                    info.Text = Translation.Txt(ClientName, "RemindDoneText", "An e-mail with your password has been sent to your registered e-mail.");
                     Infragistics.Win.UltraMessageBox.UltraMessageBoxManager.Show(info);
                 }
             });

@@ -120,8 +120,9 @@ namespace Tests
         {
             Run(() =>
             {
+                string shown = null;
                 using (var form = new Form())
-                using (WhenOpen<Form>(f => { if (f != form) f.Close(); }))
+                using (WhenOpen<Form>(f => { if (f != form) { shown = MessageText(f); f.Close(); } }))
                 {
                     var control = new LoginRegisterControl();
                     form.Controls.Add(control);
@@ -143,6 +144,7 @@ namespace Tests
                     Find<TextBox>(control, "tbUserNameFP").Text = Admin;
                     Click(Find<Button>(control, "btnRemind"));
                     Assert.Equal(Admin, cloud.Server.PasswordRequests.Last());
+                    Assert.Equal("An e-mail with your password has been sent to your registered e-mail.", shown);
                 }
             });
         }
@@ -160,7 +162,7 @@ namespace Tests
                     Find<TextBox>(control, "tbUserName").Text = Admin;
                     Find<TextBox>(control, "tbPassword").Text = "wrong";
                     string shown = null;
-                    using (WhenOpen<Form>(f => { if (f != form) { shown = (string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(f); f.Close(); } }))
+                    using (WhenOpen<Form>(f => { if (f != form) { shown = MessageText(f); f.Close(); } }))
                     {
                         Click(Find<Button>(control, "btnLogin"));
                     }
@@ -169,6 +171,10 @@ namespace Tests
                 }
             });
         }
+
+        /// <summary>The text of a message box form.</summary>
+        private static string MessageText(Form box) =>
+            (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(box);
 
         /// <summary>The texts of the message boxes shown so far.</summary>
         private static System.Collections.Generic.List<string> MessageBoxes => VXMessageBox.Texts;
