@@ -1,5 +1,6 @@
 using TORLATIX.Core;
 using TORLATIX.Core.UI;
+using TORLATIX.Core.UI.MessageDialogs;
 using TORLATIX.ValvaRia.WebIntegration.UI.Extensions;
 using System;
 using System.ComponentModel;
@@ -42,6 +43,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
 
             UpdateUiUsingProjectId(projectToUploadId);
 
+            WebConnector.Instance.LoggedIn += LoggedStatusChanged;
             WebConnector.Instance.LoggedOut += LoggedStatusChanged;
         }
 
@@ -51,14 +53,15 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
             // Set UI
             TaskScheduler scheduler = TaskScheduler.FromCurrentSynchronizationContext();
             // The first task only touches WebConnector.Instance off the UI thread, so any slow
-            // first access to it does not block the form. The steps after it are continuations
-            // without OnlyOnRanToCompletion, so each one runs even if the step before it threw.
+            // first access to it does not block the form. Each step first waits on the step before
+            // it, so a step that threw stops the steps after it, and the last one shows its error.
             Task.Factory.StartNew(() =>
             {
                 return WebConnector.Instance;
-            }).ContinueWith((x) => UpdateVisibleControles(), scheduler)
-                .ContinueWith((x) => DoAdditionalActions(), TaskContinuationOptions.LongRunning)
-                .ContinueWith((x) => UpdateControlsAfterAdditionalActions(), scheduler);
+            }).ContinueWith((x) => { x.Wait(); UpdateVisibleControles(); }, scheduler)
+                .ContinueWith((x) => { x.Wait(); DoAdditionalActions(); }, TaskContinuationOptions.LongRunning)
+                .ContinueWith((x) => { x.Wait(); UpdateControlsAfterAdditionalActions(); }, scheduler)
+                .ContinueWith((x) => { if (x.IsFaulted) VXMessageBox.Show(this, x.Exception.GetBaseException().Message); }, scheduler);
         }
 
         public void UpdateProjectsOverviewControl()
@@ -205,8 +208,8 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
         }
 
         /// <summary>
-        /// This handler is attached only to LoggedOut. After the UI refresh finishes, the form
-        /// always closes.
+        /// This handler is attached to LoggedIn and LoggedOut. After the UI refresh finishes, the
+        /// form always closes.
         /// </summary>
         private async void LoggedStatusChanged(object sender, EventArgs e)
         {
@@ -272,6 +275,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
             {
                 // WebConnector.Instance outlives this form. Unsubscribing stops it from keeping
                 // the form alive and from closing a form that is already disposed.
+                WebConnector.Instance.LoggedIn -= LoggedStatusChanged;
                 WebConnector.Instance.LoggedOut -= LoggedStatusChanged;
                 FormClosing -= WebProjectManageForm_FormClosing;
                 webProjectsOverviewControl.Dispose();

@@ -116,6 +116,25 @@ namespace Tests
         }
 
         [Fact]
+        public void ASignInWhileTheProjectsWindowIsOpenEndsItsWaitForTheSignIn()
+        {
+            Run(() =>
+            {
+                using (var form = new WebProjectManageForm())
+                {
+                    TORLATIX.ValvaRia.WCProject.MainForm = form;
+                    form.Show();
+                    var signedIn = form.UntilLoggedIn();
+
+                    Assert.True(new WebAccountService().Login(Admin, "secret", false));
+
+                    Assert.True(Until(() => signedIn.IsCompleted));
+                    Assert.Equal(System.Threading.Tasks.TaskStatus.RanToCompletion, signedIn.Status);
+                }
+            });
+        }
+
+        [Fact]
         public void LoginRegisterControlSignsInRegistersAndRemindsThroughTheServer()
         {
             Run(() =>

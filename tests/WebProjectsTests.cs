@@ -162,6 +162,18 @@ namespace Tests
         }
 
         [Fact]
+        public void AStartStepThatFailsShowsItsError()
+        {
+            Window(null, (form, overview, grid) =>
+            {
+                // A project that is not in the list: the upload step fails.
+                form.UpdateUiUsingProjectId(Guid.NewGuid());
+                Assert.True(Until(() => VXMessageBox.Texts.Any()));
+                Assert.Contains("Sequence contains no matching element", VXMessageBox.Texts);
+            });
+        }
+
+        [Fact]
         public void DownloadPutsAWebProjectIntoTheProjectsRootAndAsksBeforeOverriding()
         {
             var web = StoredProject.Add(cloud.Server, "Down " + tag);
