@@ -188,6 +188,11 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
                     case "failed":
                         ProcessFailedLoginResponse(context);
                         break;
+                    default:
+                        // Other paths, such as the browser's favicon request, get an empty 404.
+                        context.Response.StatusCode = 404;
+                        context.Response.Close();
+                        break;
                 }
                 return;
             }
@@ -291,8 +296,11 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
                 }
                 else
                 {
-                    // Without a listener the token could never be received, so loading stops here.
-                    throw new Exception("HttpListener has not established!");
+                    // Without a listener the token could never be received, so the error is logged
+                    // and the dialog closes.
+                    logger.Error("HttpListener has not established!", null);
+                    Close();
+                    return;
                 }
             }
 
