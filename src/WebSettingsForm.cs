@@ -45,13 +45,15 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
 
         private void BackupToWeb()
         {
+            System.Threading.Tasks.Task backup;
             try
             {
                 // The first open form owns the loading box, so at least one form must be open.
                 LoadingBoxGateway.Show(Application.OpenForms[0], Translation.Txt(CLASS_NAME, "BackupInProgress", "Backup in progress"), 0);
-                new WebBackupApiService().BackupToWeb(true).ContinueWith((task) =>
+                backup = new WebBackupApiService().BackupToWeb(true);
+                backup.ContinueWith((task) =>
                 {
-                    // A failed backup is only logged here and is not rethrown to the caller.
+                    // A failed backup is logged here and shown to the user below.
                     if (task.Status == System.Threading.Tasks.TaskStatus.Faulted)
                     {
                         _logger.Exception(task.Exception, String.Empty);
@@ -63,7 +65,8 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
                 LoadingBoxGateway.Close(false);
             }
 
-            VXMessageBox.Show(Translation.Txt(CLASS_NAME, "BackupFinished", "Backup finished"));
+            // The backup has run on this thread; a failed one shows the service's message instead.
+            VXMessageBox.Show(backup.IsFaulted ? backup.Exception.InnerException.Message : Translation.Txt(CLASS_NAME, "BackupFinished", "Backup finished"));
         }
 
         public void Restore()

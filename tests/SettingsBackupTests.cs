@@ -74,6 +74,11 @@ namespace Tests
                     form.Backup();
                     Assert.False(form.Visible);
                     Assert.True(Until(() => VXMessageBox.Texts.Contains("Backup finished")));
+
+                    lock (cloud.Server.Sync) cloud.Server.Tokens.Remove(WebConnector.Instance.Token);
+                    form.Backup();
+                    Assert.True(Until(() => VXMessageBox.Texts.Count == 2));
+                    Assert.Equal("You are not signed in.", VXMessageBox.Texts.Last());
                 }
             });
             Assert.Equal(before + 1, Backups);
