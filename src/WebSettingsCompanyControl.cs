@@ -111,6 +111,8 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
                 // Save returns the stored model, which is rebound in place of the edited one, so
                 // the fields show what the service kept.
                 var data = _service.Save(_data);
+                // A failed save has already shown its message and gives no model.
+                if (data == null) return;
                 SetData(data);
 
                 ShowDataSavedMessage();

@@ -161,6 +161,11 @@ namespace Tests
                 VXMessageBox.Answers.Enqueue(DialogResult.Yes);
                 Click(Find<Control>(control, "btnDiscard"));
                 Assert.Equal("1 Harbour Road", street.Text);
+
+                lock (cloud.Server.Sync) cloud.Server.Tokens.Remove(WebConnector.Instance.Token);
+                street.Text = "3 Expired Road";
+                Click(Find<Control>(control, "btnSave"));
+                Assert.Equal("You are not signed in.", VXMessageBox.Texts.Last());
             }));
         }
 
