@@ -81,7 +81,10 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
 		/// </summary>
 		private void SetLicenses(List<WebLicenseModel> licenses, WebCompanyLicenseModel data)
 		{
+			// Clear only removes the old cards; each is disposed so its handles are freed.
+			var oldCards = uplUpgradePanel.ClientArea.Controls.Cast<Control>().ToList();
 			uplUpgradePanel.ClientArea.Controls.Clear();
+			oldCards.ForEach(card => card.Dispose());
 
 			var left = 0;
 			foreach (var license in licenses)
