@@ -36,7 +36,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
         {
             utmProjectBrowserToolbar.Tools[BackKey].SharedProps.Caption = Translation.Txt(CLASS_NAME, "ToolbarKey", "Back to projects");
             utmProjectBrowserToolbar.Tools[UpKey].SharedProps.Caption = Translation.Txt(CLASS_NAME, "ToolbarUp", UpKey);
-            utmProjectBrowserToolbar.Tools["Path"].SharedProps.Caption = Translation.Txt(CLASS_NAME, "ToolbarUp", "Path:");
+            utmProjectBrowserToolbar.Tools["Path"].SharedProps.Caption = Translation.Txt(CLASS_NAME, "ToolbarPath", "Path:");
             ultraExplorerBar.Groups["File"].Text = Translation.Txt(CLASS_NAME, "ExplorerFileTitle", "File tasks");
             ultraExplorerBar.Groups["File"].Items["downloadItem"].Text = Translation.Txt(CLASS_NAME, "ExplorerFileDownloadLabel", "Download this file");
             ultraExplorerBar.Groups["Explorer"].Text = Translation.Txt(CLASS_NAME, "ExplorerBrowserLabel", "Folders");
