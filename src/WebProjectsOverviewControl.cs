@@ -610,9 +610,10 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
 		{
 			var isVxOperator = WebConnector.Instance.IsInRole("VX_OPERATOR");
 
-			// This sets the column, not only the cell, so each row refresh re-applies the tab rule
-			// for the history column.
-			ugProjects.DisplayLayout.Bands[0].Columns["ProjectHistory"].Hidden = ultraTabStripControl1.SelectedTab.Key == TAB_VX_KEY;
+			// This sets the column, not only the cell, so each row refresh re-applies the role and
+			// tab rule for the history column.
+			ugProjects.DisplayLayout.Bands[0].Columns["ProjectHistory"].Hidden = !WebConnector.Instance.IsInRole("COMPANY_ADMINISTRATOR", "SYSTEM_ADMINISTRATOR",
+				"COMPANY_OPERATOR", "COMPANY_OPERATOR_ALL_PROJECTS") || ultraTabStripControl1.SelectedTab.Key == TAB_VX_KEY;
 
 			gridRow.Cells["ProjectHistory"].ToolTipText = _txtProjectGridProjectHistory;
 			gridRow.Cells["ProjectHistory"].Value = _txtProjectGridProjectHistory;
