@@ -131,15 +131,17 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
 
         private void SendEmail(ProjectLink link)
         {
-            var dialog = new SendProjectLinkDialog();
-            dialog.ShowDialog();
-            if (dialog.DialogResult != DialogResult.OK)
-                return;
-
-            this.LongAction(() =>
+            using (var dialog = new SendProjectLinkDialog())
             {
-                _projectService.SendProjectLink(link, dialog.Email, _projectInfo.WebProjectId);
-            }, Translation.Txt(CLASS_NAME, "MessageSendingEmail", "Sending Email"));
+                dialog.ShowDialog();
+                if (dialog.DialogResult != DialogResult.OK)
+                    return;
+
+                this.LongAction(() =>
+                {
+                    _projectService.SendProjectLink(link, dialog.Email, _projectInfo.WebProjectId);
+                }, Translation.Txt(CLASS_NAME, "MessageSendingEmail", "Sending Email"));
+            }
 
         }
 

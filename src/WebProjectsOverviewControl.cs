@@ -1055,14 +1055,14 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
 
 		private void ShowProjectLinksDialog(ProjectInfo projectInfo)
 		{
-			var dialog = new ManageProjectLinksDialog(projectInfo);
-			dialog.ShowDialog(ParentForm);
+			using (var dialog = new ManageProjectLinksDialog(projectInfo))
+				dialog.ShowDialog(ParentForm);
 		}
 
 		private void ShowProjectHistoryDialog(ProjectInfo projectInfo)
 		{
-			var dialog = new ManageProjectHistoryDialog(projectInfo);
-			dialog.ShowDialog(ParentForm);
+			using (var dialog = new ManageProjectHistoryDialog(projectInfo))
+				dialog.ShowDialog(ParentForm);
 		}
 
 		private void ultraTabStripControl1_SelectedTabChanged(object sender, Infragistics.Win.UltraWinTabControl.SelectedTabChangedEventArgs e)
