@@ -199,7 +199,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
         private void ultraGrid1_KeyPress(object sender, KeyPressEventArgs e)
         {
             System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex("[^a-zA-Z0-9-]");
-            if (r.IsMatch(e.KeyChar.ToString()) && (e.KeyChar != (char)Keys.Back))
+            if (this.ultraGrid1.ActiveCell?.Column.Key == "ProjectUrl" && r.IsMatch(e.KeyChar.ToString()) && (e.KeyChar != (char)Keys.Back))
                 e.Handled = true;
         }
 

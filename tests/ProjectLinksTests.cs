@@ -141,12 +141,15 @@ namespace Tests
         }
 
         [Fact]
-        public void TheLinkGridTakesOnlyLettersDigitsAndDashes()
+        public void TheCustomUrlTakesOnlyLettersDigitsAndDashes()
         {
+            new WebProjectApiService().AddProjectLink(project.CompanyId, project.ProjectId, project.WebProjectId);
             Run(() =>
             {
                 using (var dialog = new ManageProjectLinksDialog(project))
                 {
+                    var view = Grid(dialog).Controls.OfType<DataGridView>().Single();
+                    view.CurrentCell = view.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => ((UltraGridColumn)c.OwningColumn.Tag).Key == "ProjectUrl");
                     var dropped = "aZ7-\b /.ä_".Where(key =>
                     {
                         var e = new KeyPressEventArgs(key);

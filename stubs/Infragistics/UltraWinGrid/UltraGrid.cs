@@ -66,6 +66,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridLayout DisplayLayout { get; }
         public RowsCollection Rows { get; } = new RowsCollection();
         public Selected Selected { get; } = new Selected();
+        public UltraGridCell ActiveCell => view.CurrentCell == null ? null : CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex);
 
         public override string Text
         {
