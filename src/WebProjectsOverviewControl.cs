@@ -200,13 +200,15 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
 
 				// The project browser is added to the parent's Controls by the Browse button
 				// handler, which also hooks BackClicked. Only its handler is removed here; the
-				// browser control itself stays with the parent.
-				foreach (var item in Parent.Controls)
-				{
-					var browserControl = item as WebProjectBrowserControl;
-					if (browserControl != null)
-						browserControl.BackClicked -= projectBrowserControl_BackClicked;
-				}
+				// browser control itself stays with the parent. A form that disposes its controls
+				// has already taken this one out, and then there is no parent to look in.
+				if (Parent != null)
+					foreach (var item in Parent.Controls)
+					{
+						var browserControl = item as WebProjectBrowserControl;
+						if (browserControl != null)
+							browserControl.BackClicked -= projectBrowserControl_BackClicked;
+					}
 
 				if (components != null) components.Dispose();
 			}

@@ -338,6 +338,18 @@ namespace Tests
         /// start's later steps to the first thread that used it), loads the list as LoadData does past its
         /// licence check, and runs the body.
         /// </summary>
+        [Fact]
+        public void TheListClosesWithAnyFormThatHostsIt()
+        {
+            Run(() =>
+            {
+                var host = new Form();
+                host.Controls.Add(new WebProjectsOverviewControl());
+                host.Show();
+                host.Dispose();
+            });
+        }
+
         private static void Window(Guid? projectToUpload, Action<WebProjectManageForm, WebProjectsOverviewControl, UltraGrid> body)
         {
             Run(() =>
