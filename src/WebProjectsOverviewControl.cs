@@ -939,7 +939,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
 					catch (Exception ex)
 					{
 						_log.Error("FailedToCheckProjectSizeLogErrorMessage", ex);
-						Core.ProgressNotification.ProgressSimple(null, 1, Core.Translation.Msg(CLASS_NAME, "FailedToCheckProjectSizeLogErrorMessage", "Check project size error: " + ex));
+						Core.ProgressNotification.ProgressSimple(null, 1, Core.Translation.Msg(CLASS_NAME, "FailedToCheckProjectSizeLogErrorMessage", "Check project size error: ") + ex);
 						VXMessageBox.Show(Core.Translation.Msg(CLASS_NAME, "FailedToCheckProjectSizeErrorMessage", "Failed to check project size. Please make sure that project exists"));
 					}
 					break;
@@ -952,14 +952,14 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
 						});
 
 						if (rowData.ProjectLastModifiedDate == null)
-							VXMessageBox.Show(Core.Translation.Msg(CLASS_NAME, "FailedToCheckProjectLastModifiedDate", "Sorry, Can't find project folder."));
+							VXMessageBox.Show(Core.Translation.Msg(CLASS_NAME, "FailedToCheckProjectLastModifiedDateMessage", "Sorry, Can't find project folder."));
 
 						UpdateRowButtons(rowData, e.Cell.Row);
 					}
 					catch (Exception ex)
 					{
 						_log.Error("FailedToCheckProjectLastModifiedDate", ex);
-						Core.ProgressNotification.ProgressSimple(null, 1, Core.Translation.Msg(CLASS_NAME, "FailedToCheckProjectLastModifiedDate", "Check project last modified date error: " + ex));
+						Core.ProgressNotification.ProgressSimple(null, 1, Core.Translation.Msg(CLASS_NAME, "FailedToCheckProjectLastModifiedDateLogErrorMessage", "Check project last modified date error: ") + ex);
 						VXMessageBox.Show(Core.Translation.Msg(CLASS_NAME, "FailedToCheckProjectLastModifiedDate",
 								"Failed to check project last modified date. Please make sure that project exists"));
 					}
