@@ -139,9 +139,10 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
             Task.Factory.StartNew(() =>
             {
                 return WebConnector.Instance;
-            }).ContinueWith((x) => UpdateVisibleControles(), scheduler)
-                .ContinueWith((x) => DoAdditionalActions(), TaskContinuationOptions.LongRunning)
-                .ContinueWith((x) => UpdateControlsAfterAdditionalActions(), scheduler);
+            }).ContinueWith((x) => { x.Wait(); UpdateVisibleControles(); }, scheduler)
+                .ContinueWith((x) => { x.Wait(); DoAdditionalActions(); }, TaskContinuationOptions.LongRunning)
+                .ContinueWith((x) => { x.Wait(); UpdateControlsAfterAdditionalActions(); }, scheduler)
+                .ContinueWith((x) => { if (x.IsFaulted) VXMessageBox.Show(this, x.Exception.GetBaseException().Message); }, scheduler);
 
             #endregion
         }
@@ -232,9 +233,10 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
             await Task.Factory.StartNew(() =>
             {
                 return WebConnector.Instance;
-            }).ContinueWith((x) => UpdateVisibleControles(), scheduler)
-                .ContinueWith((x) => DoAdditionalActions(), TaskContinuationOptions.LongRunning)
-                .ContinueWith((x) => UpdateControlsAfterAdditionalActions(), scheduler);
+            }).ContinueWith((x) => { x.Wait(); UpdateVisibleControles(); }, scheduler)
+                .ContinueWith((x) => { x.Wait(); DoAdditionalActions(); }, TaskContinuationOptions.LongRunning)
+                .ContinueWith((x) => { x.Wait(); UpdateControlsAfterAdditionalActions(); }, scheduler)
+                .ContinueWith((x) => { if (x.IsFaulted) VXMessageBox.Show(this, x.Exception.GetBaseException().Message); }, scheduler);
 
             Close();
         }
