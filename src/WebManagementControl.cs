@@ -173,10 +173,9 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI
             // Reads the cell's Text rather than Value because CellChange fires while the checkbox
             // is still in edit mode, so the new state is only in the text.
             var isAssigning = Convert.ToBoolean(e.Cell.Text);
-            // The assigned user is the row selected in usersGrid; this handler assumes that
-            // selection still exists, since the projects grid is filled only after a user row is
-            // clicked.
-            string userId = Convert.ToString(usersGrid.Selected.Rows[0].Cells[nameof(UserInfo.Id)].Value);
+            // The assigned user is the one whose projects the grid shows, which each project row
+            // carries; the selection in usersGrid may have been cleared or moved since.
+            string userId = Convert.ToString(e.Cell.Row.Cells[nameof(UserProjectInfo.UserId)].Value);
             string projectId = Convert.ToString(e.Cell.Row.Cells[nameof(UserProjectInfo.ProjectId)].Value);
 
             this.LongAction(() =>

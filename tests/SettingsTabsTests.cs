@@ -95,6 +95,11 @@ namespace Tests
 
                 Toggle(projects, row, "IsAssigned");
                 Assert.DoesNotContain((6, 900), cloud.Server.ProjectAssignments);
+
+                // After a refresh of the users, which clears their selection, the shown list still assigns its user.
+                control.LoadContent();
+                Toggle(projects, row, "IsAssigned");
+                Assert.Contains((6, 900), cloud.Server.ProjectAssignments);
             }));
         }
 
