@@ -12,6 +12,7 @@ using TORLATIX.Core.UI.MessageDialogs;
 using TORLATIX.ValvaRia.Database;
 using TORLATIX.ValvaRia.WebIntegration;
 using TORLATIX.ValvaRia.WebIntegration.Enterprise.EnterpriseApi.Model;
+using TORLATIX.ValvaRia.WebIntegration.Enterprise.EnterprisePublish;
 using TORLATIX.ValvaRia.WebIntegration.Enterprise.Repository;
 using TORLATIX.ValvaRia.WebIntegration.Enterprise.Synchronization;
 using TORLATIX.ValvaRia.WebIntegration.Model;
@@ -105,7 +106,14 @@ namespace Tests
                 {
                     using (var form = new UploadMediaForm(new[] { Local("Station Square") }))
                     {
-                        form.Show();
+                        // The order's data is still being sent when the form opens, as right after Move to Submitted.
+                        var data = Local("Station Square");
+                        lock (cloud.Server.Sync)
+                        {
+                            System.Threading.Tasks.Task.Run(() => EnterpriseUploadManager.Instance.AddWorkOrderToSubmitData(data));
+                            Assert.True(Until(() => data.ProjectInfo.UploadStatus == UploadStatus.UPLOADING));
+                            form.Show();
+                        }
                         var grid = Find<UltraGrid>(form, "ugProjects");
                         Assert.Contains("Station Square", Names(grid));
                         Assert.True(Until(() => Project(grid, "Station Square").UploadStatus == UploadStatus.UPLOADED));
@@ -132,6 +140,30 @@ namespace Tests
                     ctx.SaveChanges();
                 });
             }
+        }
+
+        [Fact]
+        public void AnUploadKeepsItsResultWhenItsFormIsClosedOrOpenedAgain()
+        {
+            SetStatus("Main Street pipes", EnterpriseProjectStatus.OnHold);
+            SetStatus("Mill Lane manholes", EnterpriseProjectStatus.OnHold);
+            Run(() =>
+            {
+                foreach (var name in new[] { "Main Street pipes", "Mill Lane manholes" })
+                {
+                    var form = new UploadMediaForm();
+                    form.Show();
+                    lock (cloud.Server.Sync)
+                    {
+                        ClickUpload(form, Find<UltraGrid>(form, "ugProjects"), name);
+                        if (name == "Main Street pipes") form.Dispose();
+                        else using (var again = new UploadMediaForm()) again.Show();
+                    }
+                    Assert.True(Until(() => Local(name).ProjectStatus == EnterpriseProjectStatus.Uploaded));
+                    Assert.True(Until(() => Local(name).ProjectInfo.UploadStatus == UploadStatus.UPLOADED));
+                    form.Dispose();
+                }
+            });
         }
 
         [Fact]

@@ -36,7 +36,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.WebApi
                 project.ProjectUpdateDate = web.UpdateDate;
                 project.WebDiskUsage = web.Size;
             }
-            UploadManager.Instance.UpdateProjectStatus(projects);
+            ((ProjectQueue)UploadManager.Instance).UpdateProjectStatus(projects);
             DownloadManager.Instance.UpdateProjectStatus(projects);
             return new BindingListInvoked<ProjectInfo>(projects.OrderBy(p => p.ProjectName).ToList());
         }

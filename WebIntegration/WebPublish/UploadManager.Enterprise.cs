@@ -7,13 +7,10 @@ namespace TORLATIX.ValvaRia.WebIntegration.WebPublish
     public partial class UploadManager
     {
         /// <summary>
-        /// Puts the given projects, loaded anew, in the place of queued or running uploads with the same id, the
-        /// work orders' media uploads included, so that they show the rest of the work.
+        /// Puts the work orders' rows of Upload media, loaded anew, in the place of their queued or running media
+        /// uploads, so that they show the rest of that work (not that of a project upload of the same project).
         /// </summary>
-        public new void UpdateProjectStatus(IEnumerable<ProjectInfo> projects)
-        {
-            base.UpdateProjectStatus(projects);
+        public new void UpdateProjectStatus(IEnumerable<ProjectInfo> projects) =>
             EnterpriseUploadManager.Instance.UpdateProjectStatus(projects);
-        }
     }
 }

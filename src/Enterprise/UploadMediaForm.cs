@@ -197,6 +197,9 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
 
         private void UpdateCell(string property, int rowIndex)
         {
+            // An upload outlives a closed form; its rows then have no grid to refresh.
+            if (ugProjects.IsDisposed) return;
+
             // Property-changed callbacks can arrive from upload worker threads, so the refresh is
             // marshalled to the UI thread with BeginInvoke and this call returns without waiting
             // for it.

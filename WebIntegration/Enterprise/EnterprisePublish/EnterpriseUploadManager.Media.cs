@@ -90,7 +90,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.Enterprise.EnterprisePublish
                 p.UploadingText = null;
                 p.UploadStatus = UploadStatus.UPLOADED;
             });
-            Save(project, w => w.ProjectStatus = EnterpriseProjectStatus.Uploaded);
+            Update(p => Save(p, w => w.ProjectStatus = EnterpriseProjectStatus.Uploaded));
             Log(project, Translation.Txt(CLASS_NAME, "LogUploaded", "{0} media files uploaded", files.Count));
         }
 
