@@ -18,7 +18,7 @@ namespace CloudServer
 
         private void MapEnterpriseCreation()
         {
-            Map("GET", "api/enterprise/workorders/uniquename", req => new { Name = UniqueWorkOrderName(RequireUser(req).CompanyId, req["name"]) });
+            Map("GET", "api/enterprise/workorders/uniquename", req => new { Name = UniqueWorkOrderName(RequireUser(req).CompanyId, req["name"]?.Trim()) });
             Map("POST", "api/enterprise/workorders", req =>
             {
                 var user = RequireUser(req);
