@@ -43,6 +43,7 @@ namespace Tests
             new EnterpriseProjectListService().RemoveProject(accepted);
 
             Assert.False(Db.FindProjectDirByPK(accepted).Found);
+            Assert.False(new SystemDatabase().FindProjectDirByPK(accepted).Found, "the host's saved list still holds it");
             Assert.Equal(new[] { "Report B" }, new EnterpriseProjectListService().CreateEnterpriseLocalGroup().Projects.Select(p => p.Name));
         }
 

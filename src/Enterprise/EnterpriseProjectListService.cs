@@ -72,8 +72,12 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
             var ext = TORLATIXCommon.Application.Environment.SystemDatabase.FindProjectDirByPK(id);
 
             // Deletes only when the lookup gives a valid entry; otherwise the call does nothing.
+            // Commit saves the host's list, as when a work order's project is removed.
             if (ext.IsValid())
+            {
                 TORLATIXCommon.Application.Environment.SystemDatabase.Delete(ext);
+                TORLATIXCommon.Application.Environment.SystemDatabase.Commit(true, false);
+            }
         }
 
 
