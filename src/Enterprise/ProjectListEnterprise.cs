@@ -206,7 +206,7 @@ namespace TORLATIX.ValvaRia.WebIntegration.UI.Enterprise
             var projectIsDownload = forceDownload || !workOrder.ProjectInfo.IsOnVX || !VXProjectHelper.IsProjectAvailable(workOrder.ProjectId);
 
             // Open already downloaded project
-            if (!projectIsDownload && VXProjectHelper.IsProjectAvailable(workOrder.ProjectId))
+            if (!projectIsDownload)
             {
                 Core.Messaging.SpreadMessage(this, Core.Messages.EditProject, workOrder.ProjectId);
                 return;
